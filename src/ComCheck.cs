@@ -238,7 +238,7 @@ namespace JALLEZA
             Ecst retEcst = _task.ComErrMk(nEqNo, ret);
             
             //　データ取得処理
-            if (retEcst == Ecst._keiOK)
+            if (retEcst == Ecst._OK)
             {
                 //2014/12/18 データ数が0の時
                 if (szDataNo == 0)
@@ -252,7 +252,7 @@ namespace JALLEZA
                         // stored as negative numbers.
                         Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
                         ushort offsetKey = (ushort)(sznCom + i);
-                        string key = Common.GetDicKey(0, offsetKey);
+                        string key = Common.GetDicKey(nEqNo, offsetKey);
                         _task.DataRD[key] = tmpData;
                     }
                 }
@@ -262,7 +262,7 @@ namespace JALLEZA
                     {
                         Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
                         ushort offsetKey = (ushort)(sznCom + i);
-                        string key = Common.GetDicKey(0, offsetKey);
+                        string key = Common.GetDicKey(nEqNo, offsetKey);
                         _task.DataRD[key] = tmpData;
                     }
                 }
@@ -291,7 +291,7 @@ namespace JALLEZA
             string chkArea = _task.GetEqAddr(nEqNo);
             chkArea = chkArea.ToUpper();
             string ret = string.Empty;
-            string szWCom = Common.GetDicKey(0, sznCom);
+            string szWCom = Common.GetDicKey(nEqNo, sznCom);
             string szWCom2 = _task.Com_Kmk[(int)(sznCom)];
             string szKmkKansennnDigit;
             string szByteNo;
@@ -331,7 +331,7 @@ namespace JALLEZA
             }
             //　返り値（ｴﾗｰ/OK）のメッセージチェック
             Ecst retEcst = _task.ComErrMk(nEqNo, ret);
-            if (retEcst == Ecst._keiOK)
+            if (retEcst == Ecst._OK)
             {
                 if (bReadChk)
                 {
@@ -348,7 +348,7 @@ namespace JALLEZA
                     //　返り値（ｴﾗｰ/OK）のメッセージチェック
                     Ecst retEcstRD = _task.ComErrMk(nEqNo, ret);
                     //　データ取得処理
-                    if (retEcstRD == Ecst._keiOK)
+                    if (retEcstRD == Ecst._OK)
                     {
                         //　2014/12/18 item数が0以下の時のアルゴリズムを追加
                         if (szDataNo == 0)
@@ -357,7 +357,7 @@ namespace JALLEZA
                             {
                                 Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
                                 ushort offsetKey = (ushort)(sznCom + i);
-                                szWCom = Common.GetDicKey(0, offsetKey);
+                                szWCom = Common.GetDicKey(nEqNo, offsetKey);
                                 _task.DataRD[szWCom] = tmpData;
                             }
                         }
@@ -367,7 +367,7 @@ namespace JALLEZA
                             {
                                 Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
                                 ushort offsetKey = (ushort)(sznCom + i);
-                                szWCom = Common.GetDicKey(0, offsetKey);
+                                szWCom = Common.GetDicKey(nEqNo, offsetKey);
                                 _task.DataRD[szWCom] = tmpData;
                             }
                         }
@@ -441,9 +441,8 @@ namespace JALLEZA
                 {
                     chkArea = _task.GetEqAddr(nEqNo);
                     chkArea = chkArea.ToUpper();
-                    // The key uses eq number 0, so every unit writes to the same DataRD and
-                    // DataEmpty entry and only the last one read stays.
-                    key = Common.GetDicKey(0, sznCom);
+                    // The key uses the unit's own number, so each unit keeps its own entry.
+                    key = Common.GetDicKey(nEqNo, sznCom);
                     try
                     {
                         ret = _task.Sendcomm.ReadDT(chkArea, szWCom, 1);
@@ -456,7 +455,7 @@ namespace JALLEZA
                     }
 
                     ecstRet = _task.ComErrMk(nEqNo, ret);
-                    if (ecstRet == Ecst._keiOK)
+                    if (ecstRet == Ecst._OK)
                     {
                         bRet = true;
                         //2014/12/18 データ数の追加
@@ -483,7 +482,7 @@ namespace JALLEZA
 
                         chkArea = _task.GetEqAddr(eqNo);
                         chkArea = chkArea.ToUpper();
-                        key = Common.GetDicKey(0, sznCom);
+                        key = Common.GetDicKey(eqNo, sznCom);
                         try
                         {
                             ret = _task.Sendcomm.ReadDT(chkArea, szWCom, 3);
@@ -498,7 +497,7 @@ namespace JALLEZA
                         }
 
                         ecstRet = _task.ComErrMk(eqNo, ret);
-                        if (ecstRet == Ecst._keiOK)
+                        if (ecstRet == Ecst._OK)
                         {
                             // The result is true if at least one unit answered.
                             bRet = true;

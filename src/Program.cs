@@ -31,11 +31,11 @@ namespace JALLEZA
                 }
             }
 
-            // Must run before any form is created. Run blocks until the search form closes.
+            // Must run before any form is created. Run blocks until the main window closes.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            Application.Run(new formSubDisp_Search());
+            Application.Run(new formMain());
         }
     }
 }

@@ -899,7 +899,7 @@ namespace JALLEZA
                 for (int i = 0; i <= info.DataNo; i++)
                 {
                     ushort nKmk = (ushort)(info.nCom + i);
-                    string key = Common.GetDicKey(0, nKmk);
+                    string key = Common.GetDicKey(nEqNo, nKmk);
                     DataRD[key] = Com_Skc[nKmk];
                     DataEmpty[key] = false;
                 }
@@ -946,7 +946,7 @@ namespace JALLEZA
         {          
             // 通信項目№10の読込み
             Sendcomm.OneItemRead(nEqNo, 10, 0, 0);
-            string key = Common.GetDicKey(0, 10);
+            string key = Common.GetDicKey(nEqNo, 10);
             Mon1_StateFlag[nEqNo].IntData = DataRD[key]; 
         }
         
@@ -1025,9 +1025,10 @@ namespace JALLEZA
                 short iProtocol = OCK.Com.Protocol;
                 
                 for (int j = 0; j <= info.DataNo; j++)
+                for (int nEq = 0; nEq < 96; nEq++)
                 {
                     ushort ikey = (ushort)(info.nCom + j);
-                    string key = Common.GetDicKey(0, ikey);
+                    string key = Common.GetDicKey(nEq, ikey);
                     // The item number is used directly as the index into the 13-entry tables, so
                     // items 1 to 12 fit.
                     DataRD.Add(key, Com_Skc[ikey]);
@@ -1205,7 +1206,7 @@ namespace JALLEZA
         {
             string strDis = null;
             Int16 sDigit = 0;
-            string strKmk = Common.GetDicKey(0, nCom);
+            string strKmk = Common.GetDicKey(nEqNo, nCom);
             Int16 sData = DataRD[strKmk];
             // An empty item shows as a single space.
             if (DataEmpty[strKmk] == true)

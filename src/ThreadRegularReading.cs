@@ -148,7 +148,7 @@ namespace JALLEZA
                 }
 
                 Ecst retcd = _task.ComErrMk(nEqNo, strRread);  //ｺﾓﾝｴﾗｰﾁｪｯｸ＆ﾜﾝﾜｰﾄﾞ設定
-                if (retcd == Ecst.NML)
+                if (retcd == Ecst._OK)
                 {
                     _task.DataConnect[nEqNo] = true;
                     //1DATAﾊﾟﾀｰﾝ

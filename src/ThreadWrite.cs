@@ -191,7 +191,7 @@ namespace JALLEZA
                     Ecst ecstRet = _task.Sendcomm.OneItemWrite(nEqNo, sznCom,nDataNo, szData, false);
                     // The first failed item sets Download_WriteError, and the loop still carries
                     // on with the remaining items.
-                    if (_task.Download_WriteError == false && ecstRet != Ecst._keiOK)
+                    if (_task.Download_WriteError == false && ecstRet != Ecst._OK)
                     {
                         _task.Download_WriteError = true;
                     }

@@ -28,3 +28,46 @@ namespace JALLEZA
         public bool Searchflg;
     }
 }
+
+namespace JALLEZA
+{
+    /// <summary>
+    /// 設定範囲
+    /// </summary>
+    public struct RANGE
+    {
+        public float Upper;
+        public float Lower;
+        public short Digit;
+    }
+
+    /// <summary>
+    /// PID
+    /// </summary>
+    public struct EPID
+    {
+    }
+
+    /// <summary>
+    /// 通信項目の共通情報（DadrTHT.dat の1行）
+    /// </summary>
+    public class ItemCommonInfo
+    {
+        public ushort No;
+        public int Sbt;
+        public int Tbt;
+        public short Min;
+        public short Max;
+        public short Default;
+
+        public ItemCommonInfo(ushort no, int sbt, int tbt, short min, short max, short def)
+        {
+            No = no;
+            Sbt = sbt;
+            Tbt = tbt;
+            Min = min;
+            Max = max;
+            Default = def;
+        }
+    }
+}

@@ -106,7 +106,7 @@ namespace JALLEZA
             string strDicKeySource;
             string strDicKeyTarget;
             ushort nCom;
-            byte hundredsDigit;
+            ushort hundredsDigit;
             int nNum;
 
             //ファイル内容以外では、選択chの通信項目(集約)しかアクセスしないため、この方式とした。

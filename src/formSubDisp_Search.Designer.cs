@@ -122,12 +122,12 @@ namespace JALLEZA
                     break;
             }
             Ecst stat = _task.Sendcomm.OneItemWrite(No, 1, 0, value, true);
-            if (stat == Ecst.Ok)
+            if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = Color.LightGreen;
                 stsStatus.Text = "";
             }
-            else if (stat >= Ecst.NG)
+            else if (stat >= Ecst._NG)
             {
                 i += 1;
                 stsLamp.BackColor = Color.Red;
@@ -141,12 +141,12 @@ namespace JALLEZA
             value = "0000" + API.ConvShortToHex((Int16)Convert.ToInt16(lblKiki.Text));
             value = API.Right(value, 4);
             stat = _task.Sendcomm.OneItemWrite(No, 2, 0, value, true);
-            if (stat == Ecst.Ok)
+            if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = SystemColors.ButtonFace;
                 stsStatus.Text = "";
             }
-            else if (stat >= Ecst.NG)
+            else if (stat >= Ecst._NG)
             {
                 i += 1;
                 stsLamp.BackColor = Color.Red;
@@ -170,12 +170,12 @@ namespace JALLEZA
                     break;
             }
             stat = _task.Sendcomm.OneItemWrite(No, 3, 0, value, true);
-            if (stat == Ecst.Ok)
+            if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = Color.LightGreen;
                 stsStatus.Text = "";
             }
-            else if (stat >= Ecst.NG)
+            else if (stat >= Ecst._NG)
             {
                 i += 1;
                 stsLamp.BackColor = Color.Red;
@@ -208,12 +208,12 @@ namespace JALLEZA
                     break;
             }
             stat = _task.Sendcomm.OneItemWrite(No, 4, 0, value, true);
-            if (stat == Ecst.Ok)
+            if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = SystemColors.ButtonFace;
                 stsStatus.Text = "";
             }
-            else if (stat >= Ecst.NG)
+            else if (stat >= Ecst._NG)
             {
                 i += 1;
                 stsLamp.BackColor = Color.Red;
@@ -234,12 +234,12 @@ namespace JALLEZA
                     break;
             }
             stat = _task.Sendcomm.OneItemWrite(No, 5, 0, value, true);
-            if (stat == Ecst.Ok)
+            if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = Color.LightGreen;
                 stsStatus.Text = "";
             }
-            else if (stat >= Ecst.NG)
+            else if (stat >= Ecst._NG)
             {
                 i += 1;
                 stsLamp.BackColor = Color.Red;
@@ -253,12 +253,12 @@ namespace JALLEZA
             value = "0000" + API.ConvShortToHex((Int16)Convert.ToInt16(lblSendwait.Text));
             value = API.Right(value, 4);
             stat = _task.Sendcomm.OneItemWrite(No, 6, 0, value, true);
-            if (stat == Ecst.Ok)
+            if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = SystemColors.ButtonFace;
                 stsStatus.Text = "";
             }
-            else if (stat >= Ecst.NG)
+            else if (stat >= Ecst._NG)
             {
                 i += 1;
                 stsLamp.BackColor = Color.Red;
@@ -424,7 +424,7 @@ namespace JALLEZA
             {
                 _task.OCK.Com.Kiki = kiki.ToString();
                 _task.Sendcomm.OneItemRead(kiki, 6, 0, 0);
-                string key = Common.GetDicKey(0, 6);
+                string key = Common.GetDicKey(kiki, 6);
                 lblSendwait.Text = _task.DataRD[key].ToString();
 
             }
@@ -555,7 +555,7 @@ namespace JALLEZA
                                         kiki = i;
                                         _task.OCK.Com.Kiki = _task.OCK.Com.Kiki = kiki.ToString();
                                         _task.Sendcomm.OneItemRead(kiki, 6, 0, 0);
-                                        string key = Common.GetDicKey(0, 6);
+                                        string key = Common.GetDicKey(kiki, 6);
                                         lblSendwait.Text = _task.DataRD[key].ToString();
 
                                         break;
@@ -706,12 +706,12 @@ namespace JALLEZA
 
         private void formSubDisp_Search_Load(object sender, EventArgs e)
         {
-            initialProc();
+            initialProc(_task);
 
             InitControl();
         }
 
-        private void initialProc()
+        internal static void initialProc(TaskMgr _task)
         {
 
             _task.THTCom = new ShinkoComm_V203.STDComm();
@@ -791,8 +791,10 @@ namespace JALLEZA
             _task.OCK.Com.TimeOut = Convert.ToInt16(_task.SystemXML.Paramater.CommTimeout);
             _task.OCK.Com.Sendwait = 0;
             _task.OCK.Sendwait = _task.SystemXML.Paramater.CommSendwait;
+            _task.OCK.Com.Kiki = _task.SystemXML.Paramater.CommKiki;
+            _task.Protocol_Update();
 
-            _task.CreateDictionary();
+            if (_task.ItemCommon == null) _task.CreateDictionary();
 
             _task.MonitorVer = Common.GetAssemblyVersion();
 
@@ -976,7 +978,7 @@ namespace JALLEZA
                         {
                             _task.DataRD[Common.GetDicKey(eqNo, 2)] = (Int16)30;
                             value = API.Right("0000" + API.ConvShortToHex((Int16)30), 4);
-                            _task.Sendcomm.OneItemWrite(eqNo, (Int16)2, 0, value, true);
+                            _task.Sendcomm.OneItemWrite(eqNo, 2, 0, value, true);
 
                             string s;
                             s = Properties.Resources.SubDisp_Set_New_instrument1;
@@ -991,7 +993,7 @@ namespace JALLEZA
                         {
                             _task.DataRD[Common.GetDicKey(eqNo, 2)] = (Int16)1;
                             value = API.Right("0000" + API.ConvShortToHex((Int16)1), 4);
-                            _task.Sendcomm.OneItemWrite(eqNo, (Int16)2, 0, value, true);
+                            _task.Sendcomm.OneItemWrite(eqNo, 2, 0, value, true);
 
                             string s;
                             s = Properties.Resources.SubDisp_Set_New_instrument1;

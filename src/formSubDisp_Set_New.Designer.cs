@@ -1398,7 +1398,7 @@ namespace JALLEZA
 								{
 									fontSize = 9;
 								}
-								Font newFont = new Font(_frmF1[iNo].FontName, (float)fontSize, 
+								newFont = new Font(_frmF1[iNo].FontName, (float)fontSize, 
 									                       _frmF1[iNo].FontStyle);
 								if (f1 is Panel) f1.Font = newFont;
 								if (f1 is Label)
@@ -1431,7 +1431,7 @@ namespace JALLEZA
 											{
 												fontSize = 9;
 											}
-											Font newFont = new Font(_frmF2[iNo].FontName, (float)fontSize, 
+											newFont = new Font(_frmF2[iNo].FontName, (float)fontSize, 
 												                       _frmF2[iNo].FontStyle);
 											f2.Font = newFont;
 											if (f2 is Label)
@@ -1464,7 +1464,7 @@ namespace JALLEZA
 														{
 															fontSize = 9;
 														}
-														Font newFont = new Font(_frmF3[iNo].FontName, (float)fontSize, 
+														newFont = new Font(_frmF3[iNo].FontName, (float)fontSize, 
 															                       _frmF3[iNo].FontStyle);
 														f3.Font = newFont;
 														if (f3 is Label)
@@ -1497,7 +1497,7 @@ namespace JALLEZA
 																	{
 																		fontSize = 9;
 																	}
-																	Font newFont = new Font(_frmF4[iNo].FontName, (float)fontSize, 
+																	newFont = new Font(_frmF4[iNo].FontName, (float)fontSize, 
 																		                       _frmF4[iNo].FontStyle);
 																	f4.Font = newFont;
 																	if (f4 is Label)
@@ -1530,7 +1530,7 @@ namespace JALLEZA
 																				{
 																					fontSize = 9;
 																				}
-																				Font newFont = new Font(_frmF5[iNo].FontName, (float)fontSize, 
+																				newFont = new Font(_frmF5[iNo].FontName, (float)fontSize, 
 																					                       _frmF5[iNo].FontStyle);
 																				f5.Font = newFont;
 																				if (f5 is Label)
@@ -1724,7 +1724,7 @@ namespace JALLEZA
 		    if (_task.Sendcomm.ConnectChk(eqNo))
 		    {
 		        _task.ThreadReadStart(eqNo,_task.GetItemList(EListType._OnlineRD, 0), true);
-		        while (_task.ThreadReadState == EThreadState.Running)
+		        while (_task.ThreadReadState == EThreadState.Processing)
 		        {
 		            System.Threading.Thread.Sleep(100);
 		            Application.DoEvents();
