@@ -217,7 +217,6 @@ namespace JALLEZA
             }
 
             SettingValue = (short)lValue;
-            _task.DataRD[Common.GetDicKey(EqNo, nCom)] = SettingValue;
             this.DialogResult = DialogResult.OK;
         }
 

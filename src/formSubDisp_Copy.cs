@@ -81,9 +81,8 @@ namespace JALLEZA
                 return;
             }
 
-            // 書込み項目（機器番号 = 項目2 はアドレスなので書き込まない）
+            // 書込み項目（機器番号 = 項目2 はアドレスなので、コピー先の番号のまま書き込む）
             List<ComRWInf> lstWrite = _task.GetItemList(EListType._WRITEALL);
-            lstWrite.RemoveAll(x => x.nCom == 2);
 
             // コピー元の値（表示中の辞書から）を先に取り出す
             Dictionary<string, short> dicSrc = GetShownDic(nSource);
@@ -110,6 +109,7 @@ namespace JALLEZA
                     {
                         _task.DataRD[Common.GetDicKey(nTarget, info.nCom)] = dicVal[info.nCom];
                     }
+                    _task.DataRD[Common.GetDicKey(nTarget, 2)] = (short)nTarget;
                     _task.SourceEqName[nTarget] = szSrcName;
                     _task.RDFStat[nTarget] = ERDFs._CopyData;
 

@@ -1121,6 +1121,7 @@ namespace JALLEZA
             frm.CurrentValue = _task.DataRD[key];
             DialogResult ret = frm.ShowDialog(this);
             if (ret == DialogResult.Cancel) { return; }
+            _task.Sendcomm.OneItemWrite(iNo, nCom, 0, API.Right("0000" + API.ConvShortToHex(frm.SettingValue), 4), true);
             _task.SubDispUpdateReq = true;
         }
 

@@ -116,5 +116,46 @@ namespace JALLEZA.Tests
                 form.Dispose();
             }
         }
+
+
+        // J11: clicking the send wait opens the entry dialog with its value; a value in range is taken.
+        [Fact]
+        public void ValueEntryTakesAValueInRangeAndTheLabelShowsIt()
+        {
+            Ui.Settings();
+            var form = Open();
+            form.lblSendwait.Text = "10";
+            formSettingDisp seen = null;
+            Ui.Answer<formSettingDisp>(d =>
+            {
+                seen = d;
+                Assert.Equal("10", d.txtValue.Text);
+                d.txtValue.Text = "120";
+                d.cmdOk.PerformClick();
+            });
+            Ui.Call(form, "Label_Click", form.lblSendwait, System.EventArgs.Empty);
+            Assert.NotNull(seen);
+            Assert.Equal("120", form.lblSendwait.Text);
+            form.Dispose();
+        }
+
+        [Theory]
+        [InlineData("", "msg019")]
+        [InlineData("abc", "msg019")]
+        [InlineData("251", "msg020")]
+        public void ValueEntryRefusesEmptyNonNumericAndOutOfRange(string entry, string message)
+        {
+            var task = Ui.Task();
+            using (var dialogs = new Dialogs())
+            using (var dlg = new formSettingDisp(task) { EqNo = 1, nCom = 6, CurrentValue = 10 })
+            {
+                dlg.Show();
+                dlg.txtValue.Text = entry;
+                dlg.cmdOk.PerformClick();
+                Assert.True(Ui.Wait(() => dialogs.Contains(Properties.Resources.ResourceManager.GetString(message))));
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+                Assert.True(dlg.Visible);
+            }
+        }
     }
 }

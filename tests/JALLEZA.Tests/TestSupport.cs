@@ -82,7 +82,9 @@ namespace JALLEZA.Tests
                         if (ReferenceEquals(f.Tag, this)) continue;
                         f.Tag = this;
                         lock (Texts) Texts.Add(text);
-                        try { f.BeginInvoke(new Action(f.Close)); } catch (Exception) { }
+                        // The first button answers: OK or Yes.
+                        Button[] buttons = (Button[])f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        try { f.BeginInvoke(new Action(() => buttons.First(b => b != null).PerformClick())); } catch (Exception) { }
                     }
                 }
             }) { IsBackground = true };
@@ -136,14 +138,28 @@ namespace JALLEZA.Tests
             return done();
         }
 
+        /// <summary>Runs the action on the first open form of type T, as a person would answer it.</summary>
+        public static void Answer<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
         /// <summary>Writes the settings file beside the program and returns it loaded.</summary>
-        public static SystemXML Settings(string protocol = "Shinko", string kiki = "1", int units = 1, string port = StandIn.Port)
+        public static SystemXML Settings(string protocol = "Shinko", string kiki = "1", int units = 1, string port = StandIn.Port, int valueRead = 0)
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             var xml = new SystemXML();
             xml.Paramater = new SystemParameter
             {
-                CommPort = port, CommProtocol = protocol, CommKiki = kiki, CommTimeout = "200", MaxConnect = units,
+                CommPort = port, CommProtocol = protocol, CommKiki = kiki, CommTimeout = "200", MaxConnect = units, ValueRead = valueRead,
             };
             xml.Write();
             return new SystemXML();
