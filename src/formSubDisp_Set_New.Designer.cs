@@ -992,7 +992,7 @@ namespace JALLEZA
 			lstLables[6] = txtsendwait;
 
 			foreach (ComboBox e in lstComboBoxs.ToList()) {
-				e.TextChanged += cmbBox_TextChanged;
+				e.SelectedIndexChanged += cmbBox_TextChanged;
 				e.KeyDown += cmbBox_KeyDownUp;
 				e.KeyUp += cmbBox_KeyDownUp;
 				e.KeyPress += cmbBox_KeyPress;

@@ -78,6 +78,7 @@ namespace JALLEZA {
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(tabSingleChannel));
             this.cmbEqName = new System.Windows.Forms.ComboBox();
             this.Label1 = new System.Windows.Forms.Label();
             this.lbltypename = new System.Windows.Forms.Label();
@@ -125,401 +126,317 @@ namespace JALLEZA {
             this.grbdismain.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Label1
-            // 
-            this.Label1.Location = new System.Drawing.Point(12, 13);
-            this.Label1.Name = "Label1";
-            this.Label1.Size = new System.Drawing.Size(110, 20);
-            this.Label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
             // cmbEqName
             // 
             this.cmbEqName.BackColor = System.Drawing.SystemColors.Window;
             this.cmbEqName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbEqName.Location = new System.Drawing.Point(128, 10);
+            resources.ApplyResources(this.cmbEqName, "cmbEqName");
             this.cmbEqName.Name = "cmbEqName";
-            this.cmbEqName.Size = new System.Drawing.Size(250, 24);
-            this.cmbEqName.TabIndex = 0;
             this.cmbEqName.SelectedIndexChanged += new System.EventHandler(this.cmbEqName_SelectedIndexChanged);
             // 
-            // grbdismain
-            // 
-            this.grbdismain.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
-            this.grbdismain.Controls.Add(this.lblwetname);
-            this.grbdismain.Controls.Add(this.lblWet);
-            this.grbdismain.Controls.Add(this.label10);
-            this.grbdismain.Controls.Add(this.lbldryname);
-            this.grbdismain.Controls.Add(this.lblDry);
-            this.grbdismain.Controls.Add(this.label11);
-            this.grbdismain.Controls.Add(this.lblhumname);
-            this.grbdismain.Controls.Add(this.lblHum);
-            this.grbdismain.Controls.Add(this.label12);
-            this.grbdismain.Location = new System.Drawing.Point(12, 42);
-            this.grbdismain.Name = "grbdismain";
-            this.grbdismain.Size = new System.Drawing.Size(776, 150);
-            this.grbdismain.TabStop = false;
-            // 
-            // lblwetname
-            // 
-            this.lblwetname.Location = new System.Drawing.Point(14, 24);
-            this.lblwetname.Name = "lblwetname";
-            this.lblwetname.Size = new System.Drawing.Size(180, 22);
-            // 
-            // lblWet
-            // 
-            this.lblWet.BackColor = System.Drawing.Color.White;
-            this.lblWet.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblWet.Font = new System.Drawing.Font("Microsoft Sans Serif", 32F, System.Drawing.FontStyle.Bold);
-            this.lblWet.ForeColor = System.Drawing.Color.Green;
-            this.lblWet.Location = new System.Drawing.Point(14, 52);
-            this.lblWet.Name = "lblWet";
-            this.lblWet.Size = new System.Drawing.Size(180, 70);
-            this.lblWet.Text = "----";
-            this.lblWet.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label10
-            // 
-            this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
-            this.label10.Location = new System.Drawing.Point(198, 92);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(50, 28);
-            this.label10.Text = "°C";
-            this.label10.UseCompatibleTextRendering = true;
-            // 
-            // lbldryname
-            // 
-            this.lbldryname.Location = new System.Drawing.Point(270, 24);
-            this.lbldryname.Name = "lbldryname";
-            this.lbldryname.Size = new System.Drawing.Size(180, 22);
-            // 
-            // lblDry
-            // 
-            this.lblDry.BackColor = System.Drawing.Color.White;
-            this.lblDry.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblDry.Font = new System.Drawing.Font("Microsoft Sans Serif", 32F, System.Drawing.FontStyle.Bold);
-            this.lblDry.ForeColor = System.Drawing.Color.Fuchsia;
-            this.lblDry.Location = new System.Drawing.Point(270, 52);
-            this.lblDry.Name = "lblDry";
-            this.lblDry.Size = new System.Drawing.Size(180, 70);
-            this.lblDry.Text = "----";
-            this.lblDry.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label11
-            // 
-            this.label11.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
-            this.label11.Location = new System.Drawing.Point(454, 92);
-            this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(50, 28);
-            this.label11.Text = "°C";
-            this.label11.UseCompatibleTextRendering = true;
-            // 
-            // lblhumname
-            // 
-            this.lblhumname.Location = new System.Drawing.Point(526, 24);
-            this.lblhumname.Name = "lblhumname";
-            this.lblhumname.Size = new System.Drawing.Size(180, 22);
-            // 
-            // lblHum
-            // 
-            this.lblHum.BackColor = System.Drawing.Color.White;
-            this.lblHum.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblHum.Font = new System.Drawing.Font("Microsoft Sans Serif", 32F, System.Drawing.FontStyle.Bold);
-            this.lblHum.ForeColor = System.Drawing.Color.Green;
-            this.lblHum.Location = new System.Drawing.Point(526, 52);
-            this.lblHum.Name = "lblHum";
-            this.lblHum.Size = new System.Drawing.Size(180, 70);
-            this.lblHum.Text = "----";
-            this.lblHum.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label12
-            // 
-            this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
-            this.label12.Location = new System.Drawing.Point(710, 92);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(60, 28);
-            this.label12.Text = "%RH";
-            this.label12.UseCompatibleTextRendering = true;
-            // 
-            // lblErrDisp
-            // 
-            this.lblErrDisp.BackColor = System.Drawing.Color.Red;
-            this.lblErrDisp.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblErrDisp.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold);
-            this.lblErrDisp.ForeColor = System.Drawing.Color.White;
-            this.lblErrDisp.Location = new System.Drawing.Point(112, 92);
-            this.lblErrDisp.Name = "lblErrDisp";
-            this.lblErrDisp.Size = new System.Drawing.Size(576, 56);
-            this.lblErrDisp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblErrDisp.Visible = false;
-            // 
-            // grbMV1
-            // 
-            this.grbMV1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
-            this.grbMV1.Controls.Add(this.label4);
-            this.grbMV1.Controls.Add(this.lblMV1V);
-            this.grbMV1.Controls.Add(this.OC_lblMV1T);
-            this.grbMV1.Controls.Add(this.prgMV1);
-            this.grbMV1.Controls.Add(this.lblPrgBar1_0);
-            this.grbMV1.Controls.Add(this.lblPrgBar1_50);
-            this.grbMV1.Controls.Add(this.lblPrgBar1_100);
-            this.grbMV1.Location = new System.Drawing.Point(12, 200);
-            this.grbMV1.Name = "grbMV1";
-            this.grbMV1.Size = new System.Drawing.Size(380, 120);
-            this.grbMV1.TabStop = false;
-            // 
-            // label4
-            // 
-            this.label4.Location = new System.Drawing.Point(14, 26);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(100, 22);
-            this.label4.Text = "MV";
-            // 
-            // lblMV1V
-            // 
-            this.lblMV1V.BackColor = System.Drawing.Color.Transparent;
-            this.lblMV1V.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.lblMV1V.Location = new System.Drawing.Point(120, 24);
-            this.lblMV1V.Name = "lblMV1V";
-            this.lblMV1V.Size = new System.Drawing.Size(100, 24);
-            this.lblMV1V.Text = "----";
-            this.lblMV1V.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // OC_lblMV1T
-            // 
-            this.OC_lblMV1T.Location = new System.Drawing.Point(224, 26);
-            this.OC_lblMV1T.Name = "OC_lblMV1T";
-            this.OC_lblMV1T.Size = new System.Drawing.Size(40, 22);
-            this.OC_lblMV1T.Text = "%";
-            // 
-            // prgMV1
-            // 
-            this.prgMV1.Location = new System.Drawing.Point(14, 56);
-            this.prgMV1.Maximum = 1000;
-            this.prgMV1.Name = "prgMV1";
-            this.prgMV1.Size = new System.Drawing.Size(352, 24);
-            // 
-            // lblPrgBar1_0
-            // 
-            this.lblPrgBar1_0.Location = new System.Drawing.Point(14, 86);
-            this.lblPrgBar1_0.Name = "lblPrgBar1_0";
-            this.lblPrgBar1_0.Size = new System.Drawing.Size(40, 20);
-            this.lblPrgBar1_0.Text = "0";
-            // 
-            // lblPrgBar1_50
-            // 
-            this.lblPrgBar1_50.Location = new System.Drawing.Point(170, 86);
-            this.lblPrgBar1_50.Name = "lblPrgBar1_50";
-            this.lblPrgBar1_50.Size = new System.Drawing.Size(40, 20);
-            this.lblPrgBar1_50.Text = "50";
-            this.lblPrgBar1_50.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // lblPrgBar1_100
-            // 
-            this.lblPrgBar1_100.Location = new System.Drawing.Point(326, 86);
-            this.lblPrgBar1_100.Name = "lblPrgBar1_100";
-            this.lblPrgBar1_100.Size = new System.Drawing.Size(40, 20);
-            this.lblPrgBar1_100.Text = "100";
-            this.lblPrgBar1_100.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            // 
-            // grbMV2
-            // 
-            this.grbMV2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
-            this.grbMV2.Controls.Add(this.label3);
-            this.grbMV2.Controls.Add(this.lblMV2V);
-            this.grbMV2.Controls.Add(this.OC_lblMV2T);
-            this.grbMV2.Controls.Add(this.prgMV2);
-            this.grbMV2.Controls.Add(this.lblPrgBar2_0);
-            this.grbMV2.Controls.Add(this.lblPrgBar2_50);
-            this.grbMV2.Controls.Add(this.lblPrgBar2_100);
-            this.grbMV2.Location = new System.Drawing.Point(408, 200);
-            this.grbMV2.Name = "grbMV2";
-            this.grbMV2.Size = new System.Drawing.Size(380, 120);
-            this.grbMV2.TabStop = false;
-            // 
-            // label3
-            // 
-            this.label3.Location = new System.Drawing.Point(14, 26);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(100, 22);
-            this.label3.Text = "MV";
-            // 
-            // lblMV2V
-            // 
-            this.lblMV2V.BackColor = System.Drawing.Color.Transparent;
-            this.lblMV2V.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.lblMV2V.Location = new System.Drawing.Point(120, 24);
-            this.lblMV2V.Name = "lblMV2V";
-            this.lblMV2V.Size = new System.Drawing.Size(100, 24);
-            this.lblMV2V.Text = "----";
-            this.lblMV2V.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // OC_lblMV2T
-            // 
-            this.OC_lblMV2T.Location = new System.Drawing.Point(224, 26);
-            this.OC_lblMV2T.Name = "OC_lblMV2T";
-            this.OC_lblMV2T.Size = new System.Drawing.Size(40, 22);
-            this.OC_lblMV2T.Text = "%";
-            // 
-            // prgMV2
-            // 
-            this.prgMV2.Location = new System.Drawing.Point(14, 56);
-            this.prgMV2.Maximum = 1000;
-            this.prgMV2.Name = "prgMV2";
-            this.prgMV2.Size = new System.Drawing.Size(352, 24);
-            // 
-            // lblPrgBar2_0
-            // 
-            this.lblPrgBar2_0.Location = new System.Drawing.Point(14, 86);
-            this.lblPrgBar2_0.Name = "lblPrgBar2_0";
-            this.lblPrgBar2_0.Size = new System.Drawing.Size(40, 20);
-            this.lblPrgBar2_0.Text = "0";
-            // 
-            // lblPrgBar2_50
-            // 
-            this.lblPrgBar2_50.Location = new System.Drawing.Point(170, 86);
-            this.lblPrgBar2_50.Name = "lblPrgBar2_50";
-            this.lblPrgBar2_50.Size = new System.Drawing.Size(40, 20);
-            this.lblPrgBar2_50.Text = "50";
-            this.lblPrgBar2_50.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // lblPrgBar2_100
-            // 
-            this.lblPrgBar2_100.Location = new System.Drawing.Point(326, 86);
-            this.lblPrgBar2_100.Name = "lblPrgBar2_100";
-            this.lblPrgBar2_100.Size = new System.Drawing.Size(40, 20);
-            this.lblPrgBar2_100.Text = "100";
-            this.lblPrgBar2_100.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            // 
-            // groupBox9
-            // 
-            this.groupBox9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
-            this.groupBox9.Controls.Add(this.lblbreak1);
-            this.groupBox9.Controls.Add(this.lblshort1);
-            this.groupBox9.Controls.Add(this.lblup1);
-            this.groupBox9.Controls.Add(this.lbldown1);
-            this.groupBox9.Controls.Add(this.lblbreak2);
-            this.groupBox9.Controls.Add(this.lblshort2);
-            this.groupBox9.Controls.Add(this.lblup2);
-            this.groupBox9.Controls.Add(this.lbldown2);
-            this.groupBox9.Controls.Add(this.lbltypename);
-            this.groupBox9.Controls.Add(this.lbltype);
-            this.groupBox9.Location = new System.Drawing.Point(12, 328);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(776, 130);
-            this.groupBox9.TabStop = false;
-            // 
-            // lblbreak1
-            // 
-            this.lblbreak1.BackColor = System.Drawing.Color.White;
-            this.lblbreak1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblbreak1.Location = new System.Drawing.Point(14, 30);
-            this.lblbreak1.Name = "lblbreak1";
-            this.lblbreak1.Size = new System.Drawing.Size(90, 30);
-            this.lblbreak1.Text = "Break 1";
-            this.lblbreak1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lblshort1
-            // 
-            this.lblshort1.BackColor = System.Drawing.Color.White;
-            this.lblshort1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblshort1.Location = new System.Drawing.Point(112, 30);
-            this.lblshort1.Name = "lblshort1";
-            this.lblshort1.Size = new System.Drawing.Size(90, 30);
-            this.lblshort1.Text = "Short 1";
-            this.lblshort1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lblup1
-            // 
-            this.lblup1.BackColor = System.Drawing.Color.White;
-            this.lblup1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblup1.Location = new System.Drawing.Point(210, 30);
-            this.lblup1.Name = "lblup1";
-            this.lblup1.Size = new System.Drawing.Size(90, 30);
-            this.lblup1.Text = "Over 1";
-            this.lblup1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lbldown1
-            // 
-            this.lbldown1.BackColor = System.Drawing.Color.White;
-            this.lbldown1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lbldown1.Location = new System.Drawing.Point(308, 30);
-            this.lbldown1.Name = "lbldown1";
-            this.lbldown1.Size = new System.Drawing.Size(90, 30);
-            this.lbldown1.Text = "Under 1";
-            this.lbldown1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lblbreak2
-            // 
-            this.lblbreak2.BackColor = System.Drawing.Color.White;
-            this.lblbreak2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblbreak2.Location = new System.Drawing.Point(14, 76);
-            this.lblbreak2.Name = "lblbreak2";
-            this.lblbreak2.Size = new System.Drawing.Size(90, 30);
-            this.lblbreak2.Text = "Break 2";
-            this.lblbreak2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lblshort2
-            // 
-            this.lblshort2.BackColor = System.Drawing.Color.White;
-            this.lblshort2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblshort2.Location = new System.Drawing.Point(112, 76);
-            this.lblshort2.Name = "lblshort2";
-            this.lblshort2.Size = new System.Drawing.Size(90, 30);
-            this.lblshort2.Text = "Short 2";
-            this.lblshort2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lblup2
-            // 
-            this.lblup2.BackColor = System.Drawing.Color.White;
-            this.lblup2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblup2.Location = new System.Drawing.Point(210, 76);
-            this.lblup2.Name = "lblup2";
-            this.lblup2.Size = new System.Drawing.Size(90, 30);
-            this.lblup2.Text = "Over 2";
-            this.lblup2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lbldown2
-            // 
-            this.lbldown2.BackColor = System.Drawing.Color.White;
-            this.lbldown2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lbldown2.Location = new System.Drawing.Point(308, 76);
-            this.lbldown2.Name = "lbldown2";
-            this.lbldown2.Size = new System.Drawing.Size(90, 30);
-            this.lbldown2.Text = "Under 2";
-            this.lbldown2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // Label1
+            // 
+            resources.ApplyResources(this.Label1, "Label1");
+            this.Label1.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.Label1.Name = "Label1";
             // 
             // lbltypename
             // 
-            this.lbltypename.Location = new System.Drawing.Point(440, 36);
+            resources.ApplyResources(this.lbltypename, "lbltypename");
+            this.lbltypename.ImageKey = global::JALLEZA.Properties.Resources.msg065;
             this.lbltypename.Name = "lbltypename";
-            this.lbltypename.Size = new System.Drawing.Size(120, 22);
             // 
             // lbltype
             // 
             this.lbltype.BackColor = System.Drawing.Color.White;
             this.lbltype.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbltype.Location = new System.Drawing.Point(566, 33);
+            resources.ApplyResources(this.lbltype, "lbltype");
             this.lbltype.Name = "lbltype";
-            this.lbltype.Size = new System.Drawing.Size(190, 26);
-            this.lbltype.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
+            this.groupBox9.Controls.Add(this.lbltype);
+            this.groupBox9.Controls.Add(this.lbltypename);
+            this.groupBox9.Controls.Add(this.cmbEqName);
+            this.groupBox9.Controls.Add(this.Label1);
+            resources.ApplyResources(this.groupBox9, "groupBox9");
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.TabStop = false;
             // 
             // timer2s
             // 
             this.timer2s.Interval = 2000;
+            // 
+            // lblshort2
+            // 
+            this.lblshort2.BackColor = System.Drawing.Color.White;
+            this.lblshort2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblshort2, "lblshort2");
+            this.lblshort2.Name = "lblshort2";
+            // 
+            // lbldown2
+            // 
+            this.lbldown2.BackColor = System.Drawing.Color.White;
+            this.lbldown2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lbldown2, "lbldown2");
+            this.lbldown2.Name = "lbldown2";
+            // 
+            // lblshort1
+            // 
+            this.lblshort1.BackColor = System.Drawing.Color.White;
+            this.lblshort1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblshort1, "lblshort1");
+            this.lblshort1.Name = "lblshort1";
+            // 
+            // lbldown1
+            // 
+            this.lbldown1.BackColor = System.Drawing.Color.White;
+            this.lbldown1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lbldown1, "lbldown1");
+            this.lbldown1.Name = "lbldown1";
+            // 
+            // lblup2
+            // 
+            this.lblup2.BackColor = System.Drawing.Color.White;
+            this.lblup2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblup2, "lblup2");
+            this.lblup2.Name = "lblup2";
+            // 
+            // lblbreak2
+            // 
+            this.lblbreak2.BackColor = System.Drawing.Color.White;
+            this.lblbreak2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblbreak2, "lblbreak2");
+            this.lblbreak2.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblbreak2.Name = "lblbreak2";
+            // 
+            // lblup1
+            // 
+            this.lblup1.BackColor = System.Drawing.Color.White;
+            this.lblup1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblup1, "lblup1");
+            this.lblup1.Name = "lblup1";
+            // 
+            // lblbreak1
+            // 
+            this.lblbreak1.BackColor = System.Drawing.Color.White;
+            this.lblbreak1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblbreak1, "lblbreak1");
+            this.lblbreak1.Name = "lblbreak1";
+            // 
+            // grbMV2
+            // 
+            this.grbMV2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
+            this.grbMV2.Controls.Add(this.label3);
+            this.grbMV2.Controls.Add(this.prgMV2);
+            this.grbMV2.Controls.Add(this.lblMV2V);
+            this.grbMV2.Controls.Add(this.OC_lblMV2T);
+            this.grbMV2.Controls.Add(this.lblPrgBar2_50);
+            this.grbMV2.Controls.Add(this.lblPrgBar2_100);
+            this.grbMV2.Controls.Add(this.lblPrgBar2_0);
+            resources.ApplyResources(this.grbMV2, "grbMV2");
+            this.grbMV2.Name = "grbMV2";
+            this.grbMV2.TabStop = false;
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.label3.Name = "label3";
+            // 
+            // prgMV2
+            // 
+            resources.ApplyResources(this.prgMV2, "prgMV2");
+            this.prgMV2.Name = "prgMV2";
+            // 
+            // lblMV2V
+            // 
+            this.lblMV2V.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.lblMV2V, "lblMV2V");
+            this.lblMV2V.Name = "lblMV2V";
+            // 
+            // OC_lblMV2T
+            // 
+            resources.ApplyResources(this.OC_lblMV2T, "OC_lblMV2T");
+            this.OC_lblMV2T.Name = "OC_lblMV2T";
+            // 
+            // lblPrgBar2_50
+            // 
+            resources.ApplyResources(this.lblPrgBar2_50, "lblPrgBar2_50");
+            this.lblPrgBar2_50.Name = "lblPrgBar2_50";
+            // 
+            // lblPrgBar2_100
+            // 
+            resources.ApplyResources(this.lblPrgBar2_100, "lblPrgBar2_100");
+            this.lblPrgBar2_100.Name = "lblPrgBar2_100";
+            // 
+            // lblPrgBar2_0
+            // 
+            resources.ApplyResources(this.lblPrgBar2_0, "lblPrgBar2_0");
+            this.lblPrgBar2_0.Name = "lblPrgBar2_0";
+            // 
+            // lblPrgBar1_100
+            // 
+            resources.ApplyResources(this.lblPrgBar1_100, "lblPrgBar1_100");
+            this.lblPrgBar1_100.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblPrgBar1_100.Name = "lblPrgBar1_100";
+            // 
+            // lblPrgBar1_0
+            // 
+            resources.ApplyResources(this.lblPrgBar1_0, "lblPrgBar1_0");
+            this.lblPrgBar1_0.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblPrgBar1_0.Name = "lblPrgBar1_0";
+            // 
+            // lblPrgBar1_50
+            // 
+            resources.ApplyResources(this.lblPrgBar1_50, "lblPrgBar1_50");
+            this.lblPrgBar1_50.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblPrgBar1_50.Name = "lblPrgBar1_50";
+            // 
+            // OC_lblMV1T
+            // 
+            resources.ApplyResources(this.OC_lblMV1T, "OC_lblMV1T");
+            this.OC_lblMV1T.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.OC_lblMV1T.Name = "OC_lblMV1T";
+            // 
+            // lblMV1V
+            // 
+            this.lblMV1V.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.lblMV1V, "lblMV1V");
+            this.lblMV1V.Name = "lblMV1V";
+            // 
+            // prgMV1
+            // 
+            resources.ApplyResources(this.prgMV1, "prgMV1");
+            this.prgMV1.Name = "prgMV1";
+            // 
+            // label4
+            // 
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.Name = "label4";
+            // 
+            // grbMV1
+            // 
+            this.grbMV1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
+            this.grbMV1.Controls.Add(this.label4);
+            this.grbMV1.Controls.Add(this.prgMV1);
+            this.grbMV1.Controls.Add(this.lblMV1V);
+            this.grbMV1.Controls.Add(this.OC_lblMV1T);
+            this.grbMV1.Controls.Add(this.lblPrgBar1_50);
+            this.grbMV1.Controls.Add(this.lblPrgBar1_0);
+            this.grbMV1.Controls.Add(this.lblPrgBar1_100);
+            resources.ApplyResources(this.grbMV1, "grbMV1");
+            this.grbMV1.Name = "grbMV1";
+            this.grbMV1.TabStop = false;
+            // 
+            // grbdismain
+            // 
+            this.grbdismain.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
+            this.grbdismain.Controls.Add(this.label12);
+            this.grbdismain.Controls.Add(this.label11);
+            this.grbdismain.Controls.Add(this.lblhumname);
+            this.grbdismain.Controls.Add(this.lblHum);
+            this.grbdismain.Controls.Add(this.label10);
+            this.grbdismain.Controls.Add(this.lblshort2);
+            this.grbdismain.Controls.Add(this.lbldown2);
+            this.grbdismain.Controls.Add(this.lblup2);
+            this.grbdismain.Controls.Add(this.lblshort1);
+            this.grbdismain.Controls.Add(this.lblbreak2);
+            this.grbdismain.Controls.Add(this.lbldown1);
+            this.grbdismain.Controls.Add(this.lbldryname);
+            this.grbdismain.Controls.Add(this.lblup1);
+            this.grbdismain.Controls.Add(this.lblbreak1);
+            this.grbdismain.Controls.Add(this.lblwetname);
+            this.grbdismain.Controls.Add(this.lblDry);
+            this.grbdismain.Controls.Add(this.lblWet);
+            resources.ApplyResources(this.grbdismain, "grbdismain");
+            this.grbdismain.Name = "grbdismain";
+            this.grbdismain.TabStop = false;
+            // 
+            // label12
+            // 
+            resources.ApplyResources(this.label12, "label12");
+            this.label12.Name = "label12";
+            this.label12.UseCompatibleTextRendering = true;
+            // 
+            // label11
+            // 
+            resources.ApplyResources(this.label11, "label11");
+            this.label11.Name = "label11";
+            this.label11.UseCompatibleTextRendering = true;
+            // 
+            // lblhumname
+            // 
+            resources.ApplyResources(this.lblhumname, "lblhumname");
+            this.lblhumname.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblhumname.Name = "lblhumname";
+            // 
+            // label10
+            // 
+            resources.ApplyResources(this.label10, "label10");
+            this.label10.Name = "label10";
+            this.label10.UseCompatibleTextRendering = true;
+            // 
+            // lbldryname
+            // 
+            resources.ApplyResources(this.lbldryname, "lbldryname");
+            this.lbldryname.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lbldryname.Name = "lbldryname";
+            // 
+            // lblwetname
+            // 
+            resources.ApplyResources(this.lblwetname, "lblwetname");
+            this.lblwetname.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblwetname.Name = "lblwetname";
+            // 
+            // lblWet
+            // 
+            this.lblWet.BackColor = System.Drawing.Color.White;
+            this.lblWet.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            resources.ApplyResources(this.lblWet, "lblWet");
+            this.lblWet.ForeColor = System.Drawing.Color.Green;
+            this.lblWet.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblWet.Name = "lblWet";
+            // 
+            // lblErrDisp
+            // 
+            this.lblErrDisp.BackColor = System.Drawing.Color.Red;
+            this.lblErrDisp.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(this.lblErrDisp, "lblErrDisp");
+            this.lblErrDisp.ForeColor = System.Drawing.Color.White;
+            this.lblErrDisp.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblErrDisp.Name = "lblErrDisp";
+            // 
+            // lblHum
+            // 
+            this.lblHum.BackColor = System.Drawing.Color.White;
+            this.lblHum.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            resources.ApplyResources(this.lblHum, "lblHum");
+            this.lblHum.ForeColor = System.Drawing.Color.Green;
+            this.lblHum.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblHum.Name = "lblHum";
+            // 
+            // lblDry
+            // 
+            this.lblDry.BackColor = System.Drawing.Color.White;
+            this.lblDry.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            resources.ApplyResources(this.lblDry, "lblDry");
+            this.lblDry.ForeColor = System.Drawing.Color.Fuchsia;
+            this.lblDry.ImageKey = global::JALLEZA.Properties.Resources.msg065;
+            this.lblDry.Name = "lblDry";
             // 
             // tabSingleChannel
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
             this.Controls.Add(this.lblErrDisp);
-            this.Controls.Add(this.Label1);
-            this.Controls.Add(this.cmbEqName);
-            this.Controls.Add(this.grbdismain);
             this.Controls.Add(this.grbMV1);
             this.Controls.Add(this.grbMV2);
+            this.Controls.Add(this.grbdismain);
             this.Controls.Add(this.groupBox9);
             this.Name = "tabSingleChannel";
-            this.Size = new System.Drawing.Size(800, 470);
+            resources.ApplyResources(this, "$this");
             this.groupBox9.ResumeLayout(false);
             this.groupBox9.PerformLayout();
             this.grbMV2.ResumeLayout(false);

@@ -156,6 +156,13 @@ namespace JALLEZA.Tests
         public static SystemXML Settings(string protocol = "Shinko", string kiki = "1", int units = 1, string port = StandIn.Port, int valueRead = 0)
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // The program reads its images beside its executable, which is the test host here.
+            string images = Path.Combine(Application.StartupPath, "Image");
+            Directory.CreateDirectory(images);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Image")))
+            {
+                File.Copy(file, Path.Combine(images, Path.GetFileName(file)), true);
+            }
             var xml = new SystemXML();
             xml.Paramater = new SystemParameter
             {
