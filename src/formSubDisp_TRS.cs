@@ -230,7 +230,7 @@ namespace JALLEZA
             if (tw != null)
             {
                 // WriteAbort は Join するので UI スレッド以外から呼ぶ
-                ThreadPool.QueueUserWorkItem(o => tw.WriteAbort());
+                new Thread(tw.WriteAbort) { IsBackground = true }.Start();
             }
             else if (_bReading)
             {

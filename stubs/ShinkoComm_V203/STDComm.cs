@@ -108,7 +108,7 @@ namespace ShinkoComm_V203
                     _stream.Write(frame, 0, frame.Length);
                     _stream.Flush();
                 }
-                string reply = WaitReply(protocol);
+                string reply = WaitReply(protocol, msg);
                 if (reply != null)
                 {
                     _lastReply = reply;
@@ -132,8 +132,9 @@ namespace ShinkoComm_V203
             return s.Substring(pos, 4).ToUpper();
         }
 
-        // Waits up to TimeOut ms for a complete, valid reply frame; null when none came.
-        string WaitReply(int protocol)
+        // Waits up to TimeOut ms for a complete, valid reply frame to this request; null when none
+        // came. A late reply to an earlier attempt or request is passed over.
+        string WaitReply(int protocol, byte[] request)
         {
             DateTime deadline = DateTime.UtcNow.AddMilliseconds(TimeOut);
             lock (_recv)
@@ -146,7 +147,8 @@ namespace ShinkoComm_V203
                     {
                         byte[] frame = _recv.GetRange(0, len).ToArray();
                         _recv.RemoveRange(0, len);
-                        if (Framing.Decode(protocol, frame) != null) return Framing.Latin1.GetString(frame);
+                        byte[] m = Framing.Decode(protocol, frame);
+                        if (m != null && Answers(protocol, request, m)) return Framing.Latin1.GetString(frame);
                         continue;
                     }
                     int left = (int)(deadline - DateTime.UtcNow).TotalMilliseconds;
@@ -154,6 +156,17 @@ namespace ShinkoComm_V203
                     Monitor.Wait(_recv, left);
                 }
             }
+        }
+
+        // Whether the decoded reply m answers the request: same address, and in protocol 0 data
+        // exactly for a read; in Modbus the same function (or its exception).
+        static bool Answers(int protocol, byte[] request, byte[] m)
+        {
+            if (protocol == 0)
+            {
+                return m.Length > 1 && m[1] == request[1] && (m[0] == Framing.NAK || (m.Length > 6) == (request[3] == 0x20));
+            }
+            return m.Length > 1 && m[0] == request[0] && (m[1] & 0x7F) == request[1];
         }
 
         // Background reader: polls the device so that it can stop soon after PortClose.

@@ -63,6 +63,25 @@ namespace JALLEZA.Tests
         }
 
         [Fact]
+        public void CancelInTheSearchWindowStopsTheScanAndTheStatusTurnsRed()
+        {
+            using (var standIn = new StandIn("--protocol 0 --unit 90"))
+            using (var dialogs = new Dialogs())
+            {
+                Ui.Settings(kiki: "0");
+                var form = Open();
+                Ui.Answer<formSubDisp_Auto>(a => Ui.Field<Button>(a, "btncancel").PerformClick());
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                Ui.Field<Button>(form, "btnSearch").PerformClick();
+                Assert.InRange(watch.ElapsedMilliseconds, 0, 8000);
+                Assert.Equal(Color.Red, Ui.Field<ToolStripStatusLabel>(form, "stsLamp").BackColor);
+                Assert.Equal("0", form.lblKiki.Text);
+                Assert.True(form.Enabled);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void SearchOnAPortTheMachineDoesNotListGivesMsg005()
         {
             using (var dialogs = new Dialogs())

@@ -44,6 +44,30 @@ namespace JALLEZA.Tests
             Assert.Equal(expected, Task(protocol).ComErrMk(1, reply));
         }
 
+        // J17 with real replies: reads, writes, range errors and key lock in the Modbus framings.
+        [Theory]
+        [InlineData("Modbus ASCII")]
+        [InlineData("Modbus RTU")]
+        public void ModbusInstrumentsAnswerReadsWritesAndErrors(string protocol)
+        {
+            string args = protocol == "Modbus ASCII" ? "--protocol 2" : "--protocol 3";
+            using (var standIn = new StandIn(args + " --unit 1 --unit 10:locked"))
+            using (var dialogs = new Dialogs())
+            {
+                TaskMgr task = Ui.Task(protocol, 1);
+                Assert.True(task.Sendcomm.ConnectChk(1));
+                Assert.Equal(253, task.DataRD[Common.GetDicKey(1, 7)]);
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 6, 0, "0064"));
+                Assert.Equal(100, task.DataRD[Common.GetDicKey(1, 6)]);
+                Assert.Equal(100, standIn.Get(1, 6));
+                Assert.Equal(Ecst._OutRange, task.Sendcomm.OneItemWrite(1, 3, 0, "0009"));
+                Assert.Equal(Ecst._NonItem, task.Sendcomm.OneItemWrite(1, 7, 0, "0001"));
+                Assert.Equal(Ecst._KeyStat, task.Sendcomm.OneItemWrite(10, 3, 0, "0001"));
+                Assert.Equal(Ecst._NonRespon, task.Sendcomm.OneItemRead(5, 7, 0, 0));
+                Assert.True(task.ComunicationError[5]);
+            }
+        }
+
         [Fact]
         public void KeyLockReplyShowsMsg039AndDropsThePendingChange()
         {
