@@ -345,5 +345,67 @@ namespace JALLEZA
                 }
             }
         }
+
+        /// <summary>
+        /// 1台へ設定値（コピー・ファイルの値）を書き込み、終わるまで待つ（画面は止めない）。
+        /// 失敗・中断のときは書込み前の値と状態に戻す
+        /// </summary>
+        /// <param name="task">TaskMgr</param>
+        /// <param name="nEqNo">書込み先の機器NO</param>
+        /// <param name="dicSrc">書き込む値を持つ辞書</param>
+        /// <param name="nSrcEqNo">書き込む値の機器NO</param>
+        /// <param name="stat">書込み中のデータ状態</param>
+        /// <param name="onStart">開始するスレッドの通知（中断用）</param>
+        /// <returns>成功なら true</returns>
+        internal static bool WriteUnit(TaskMgr task, int nEqNo, Dictionary<string, short> dicSrc, int nSrcEqNo,
+                                       ERDFs stat, Action<ThreadWrite> onStart)
+        {
+            List<ComRWInf> lstItems = task.GetItemList(EListType._WRITEALL, 0);
+
+            // 戻し用の写し（設定画面の再描画の後は DataTemporary と DataRD が同じ辞書のため）
+            Dictionary<string, short> snap = new Dictionary<string, short>(task.DataRD);
+            task.DataTemporary = snap;
+            ERDFs prevStat = task.RDFStat[nEqNo];
+            bool prevRead = task.ReadStat[nEqNo];
+
+            foreach (ComRWInf info in lstItems)
+            {
+                task.DataRD[Common.GetDicKey(nEqNo, info.nCom)] = dicSrc[Common.GetDicKey(nSrcEqNo, info.nCom)];
+            }
+            // 機器番号（項目2）はアドレスなので、書込み先の番号のまま書き込む
+            task.DataRD[Common.GetDicKey(nEqNo, 2)] = (short)nEqNo;
+            task.RDFStat[nEqNo] = stat;
+            task.ComunicationError[nEqNo] = false;
+            task.Download_WriteError = false;
+
+            ThreadWrite tw = new ThreadWrite(task);
+            bool bFailed = false;
+            // ワーカースレッド上で呼ばれる（エラーフラグはこの後で消される）
+            tw.OnComplete += (s, e) => bFailed = task.ComunicationError[nEqNo] || task.Download_WriteError || tw.Abort;
+            tw.LoadingDisp = true;
+            tw.SetParameter(nEqNo, lstItems);
+            onStart(tw);
+            tw.WriteStart();
+
+            // SendComplete の戻し処理が終わるまで待つ
+            while (tw._thread.IsAlive)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+
+            if (bFailed)
+            {
+                foreach (ComRWInf info in lstItems)
+                {
+                    string key = Common.GetDicKey(nEqNo, info.nCom);
+                    task.DataRD[key] = snap[key];
+                }
+                task.RDFStat[nEqNo] = prevStat;
+                task.ReadStat[nEqNo] = prevRead;
+            }
+            task.SubDispUpdateReq = true;
+            return !bFailed;
+        }
     }
 }

@@ -17,12 +17,6 @@ namespace JALLEZA
         // コンボ・リストの並びに対応する機器番号
         private List<int> _lstUnits = new List<int>();
 
-        // 書込み完了待ち
-        private volatile bool _bWriteDone;
-        private volatile bool _bWriteFailed;
-        private volatile bool _bWriteAborted;
-        private volatile Thread _writeThread;
-
         public bool EndFlag { set { _bEndFlag = value; } }
 
         #region  ----- InitLang -----
@@ -81,94 +75,27 @@ namespace JALLEZA
                 return;
             }
 
-            // 書込み項目（機器番号 = 項目2 はアドレスなので、コピー先の番号のまま書き込む）
-            List<ComRWInf> lstWrite = _task.GetItemList(EListType._WRITEALL);
-
-            // コピー元の値（表示中の辞書から）を先に取り出す
+            // コピー元の表示中の値を、1台ずつ書き込む
             Dictionary<string, short> dicSrc = GetShownDic(nSource);
-            Dictionary<ushort, short> dicVal = new Dictionary<ushort, short>();
-            foreach (ComRWInf info in lstWrite)
-            {
-                dicVal[info.nCom] = dicSrc[Common.GetDicKey(nSource, info.nCom)];
-            }
-            string szSrcName = _task.EqNames[nSource - 1];
-
             SetBusy(true);
             try
             {
                 foreach (int nTarget in lstTargets)
                 {
-                    // 書込み失敗時の戻し用
-                    Dictionary<string, short> snap = new Dictionary<string, short>(_task.DataRD);
-                    _task.DataTemporary = snap;
-                    ERDFs prevStat = _task.RDFStat[nTarget];
-                    bool prevRead = _task.ReadStat[nTarget];
                     string prevName = _task.SourceEqName[nTarget];
-
-                    foreach (ComRWInf info in lstWrite)
+                    _task.SourceEqName[nTarget] = _task.EqNames[nSource - 1];
+                    ThreadWrite started = null;
+                    if (!ThreadWrite.WriteUnit(_task, nTarget, dicSrc, nSource, ERDFs._CopyData, tw => started = tw))
                     {
-                        _task.DataRD[Common.GetDicKey(nTarget, info.nCom)] = dicVal[info.nCom];
-                    }
-                    _task.DataRD[Common.GetDicKey(nTarget, 2)] = (short)nTarget;
-                    _task.SourceEqName[nTarget] = szSrcName;
-                    _task.RDFStat[nTarget] = ERDFs._CopyData;
-
-                    if (!WriteUnit(nTarget, lstWrite))
-                    {
-                        // 失敗・中断：元の値と状態に戻す
-                        foreach (ComRWInf info in lstWrite)
-                        {
-                            string key = Common.GetDicKey(nTarget, info.nCom);
-                            _task.DataRD[key] = snap[key];
-                        }
-                        _task.RDFStat[nTarget] = prevStat;
-                        _task.ReadStat[nTarget] = prevRead;
                         _task.SourceEqName[nTarget] = prevName;
+                        if (started.Abort) break;
                     }
-                    _task.SubDispUpdateReq = true;
-
-                    if (_bWriteAborted) break;
                 }
             }
             finally
             {
                 SetBusy(false);
-                _task.SubDispUpdateReq = true;
             }
-        }
-
-        /// <summary>
-        /// 1台へ書き込み、終わるまで待つ（画面は止めない）。成功なら true
-        /// </summary>
-        private bool WriteUnit(int nEqNo, List<ComRWInf> lstItems)
-        {
-            _bWriteDone = false;
-            _bWriteFailed = false;
-            _bWriteAborted = false;
-            _writeThread = null;
-            _task.ComunicationError[nEqNo] = false;
-            _task.Download_WriteError = false;
-
-            ThreadWrite tw = new ThreadWrite(_task);
-            // ワーカースレッド上で呼ばれる（エラーフラグはこの後で消される）
-            tw.OnComplete += (s, ev) =>
-            {
-                _bWriteAborted = tw.Abort;
-                _bWriteFailed = _task.ComunicationError[nEqNo] || _task.Download_WriteError || tw.Abort;
-                _writeThread = Thread.CurrentThread;
-                _bWriteDone = true;
-            };
-            tw.LoadingDisp = true;
-            tw.SetParameter(nEqNo, lstItems);
-            tw.WriteStart();
-
-            // SendComplete の戻し処理が終わるまで待つ
-            while (!_bWriteDone || _writeThread.IsAlive)
-            {
-                Thread.Sleep(100);
-                Application.DoEvents();
-            }
-            return !_bWriteFailed;
         }
 
         /// <summary>

@@ -22,11 +22,6 @@ namespace JALLEZA
         private bool _bReading;
         private bool _bStopReq;
 
-        // 書込み完了待ち
-        private volatile bool _bWriteDone;
-        private volatile bool _bWriteFailed;
-        private volatile Thread _writeThread;
-
         public bool EndFlag { set { _bEndFlag = value; } }
 
         #region  ----- InitLang -----
@@ -137,67 +132,15 @@ namespace JALLEZA
             }
             Dictionary<string, short> dicSrc = (prevStat == ERDFs._CopyData) ? _task.DataCopy : _task.DataRead;
 
-            // 書込み項目（機器番号 = 項目2 はアドレスなので、この機器の番号のまま書き込む）
-            List<ComRWInf> lstWrite = _task.GetItemList(EListType._WRITEALL);
-
-            // 書込み失敗時の戻し用
-            Dictionary<string, short> snap = new Dictionary<string, short>(_task.DataRD);
-            _task.DataTemporary = snap;
-            bool prevRead = _task.ReadStat[nEqNo];
-
-            foreach (ComRWInf info in lstWrite)
-            {
-                string key = Common.GetDicKey(nEqNo, info.nCom);
-                _task.DataRD[key] = dicSrc[key];
-            }
-            _task.DataRD[Common.GetDicKey(nEqNo, 2)] = (short)nEqNo;
-
             SetBusy(true);
             try
             {
-                _bWriteDone = false;
-                _bWriteFailed = false;
-                _writeThread = null;
-                _task.ComunicationError[nEqNo] = false;
-                _task.Download_WriteError = false;
-
-                ThreadWrite tw = new ThreadWrite(_task);
-                // ワーカースレッド上で呼ばれる（エラーフラグはこの後で消される）
-                tw.OnComplete += (s, ev) =>
-                {
-                    _bWriteFailed = _task.ComunicationError[nEqNo] || _task.Download_WriteError || tw.Abort;
-                    _writeThread = Thread.CurrentThread;
-                    _bWriteDone = true;
-                };
-                tw.LoadingDisp = true;
-                tw.SetParameter(nEqNo, lstWrite);
-                _threadWrite = tw;
-                tw.WriteStart();
-
-                // SendComplete の戻し処理が終わるまで待つ
-                while (!_bWriteDone || _writeThread.IsAlive)
-                {
-                    Thread.Sleep(100);
-                    Application.DoEvents();
-                }
-
-                if (_bWriteFailed)
-                {
-                    // 失敗・中断：元の値と状態に戻す
-                    foreach (ComRWInf info in lstWrite)
-                    {
-                        string key = Common.GetDicKey(nEqNo, info.nCom);
-                        _task.DataRD[key] = snap[key];
-                    }
-                    _task.RDFStat[nEqNo] = prevStat;
-                    _task.ReadStat[nEqNo] = prevRead;
-                }
+                ThreadWrite.WriteUnit(_task, nEqNo, dicSrc, nEqNo, prevStat, tw => _threadWrite = tw);
             }
             finally
             {
                 _threadWrite = null;
                 SetBusy(false);
-                _task.SubDispUpdateReq = true;
             }
         }
 

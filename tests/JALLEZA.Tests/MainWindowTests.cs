@@ -4,17 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static JALLEZA.Tests.Ui;
 
 namespace JALLEZA.Tests
 {
     /// <summary>J1-J5, J7, J18: start-up, the monitor panel, polling, logging and exit.</summary>
     public class MainWindowTests
     {
-        private static string Key(int unit, int item)
-        {
-            return Common.GetDicKey(unit, item);
-        }
-
         [Fact]
         public void StartUpPollsTheAnsweringUnits_PanelFollows_EndSavesAndClosesThePort()
         {

@@ -3,17 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static JALLEZA.Tests.Ui;
 
 namespace JALLEZA.Tests
 {
     /// <summary>J12-J16: the settings screen and its dialogs.</summary>
     public class SettingsScreenTests
     {
-        private static string Key(int unit, int item)
-        {
-            return Common.GetDicKey(unit, item);
-        }
-
         /// <summary>A TaskMgr whose answering units were checked and read, as at start-up.</summary>
         private static TaskMgr ReadUnits(int units)
         {

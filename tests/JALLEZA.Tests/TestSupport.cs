@@ -116,6 +116,11 @@ namespace JALLEZA.Tests
 
     public static class Ui
     {
+        public static string Key(int unit, int item)
+        {
+            return Common.GetDicKey(unit, item);
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
