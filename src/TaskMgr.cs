@@ -1483,10 +1483,15 @@ namespace JALLEZA
                     _printScreen = Clipboard.GetData(DataFormats.Bitmap) as Image;
                 }
 
-                // Nothing is printed when no image reached the clipboard.
+                // When no image reached the clipboard (Mono on X11 captures nothing with that key),
+                // the window is captured from the screen instead.
                 if (_printScreen == null)
                 {
-                    return;
+                    _printScreen = new Bitmap(f.Width, f.Height);
+                    using (Graphics g = Graphics.FromImage(_printScreen))
+                    {
+                        g.CopyFromScreen(f.Location, Point.Empty, f.Size);
+                    }
                 }
 
                 using (PrintDocument doc = new PrintDocument())

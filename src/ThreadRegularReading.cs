@@ -184,7 +184,7 @@ namespace JALLEZA
                     }
 
                     //10番は特別設定 保持データPR1 
-                    if (_nReadIndex == 2)
+                    if (_nReadIndex == 3)
                     {
                         string strDicKey = Common.GetDicKey(nEqNo, 10);
                         _task.Mon1_StateFlag[nEqNo].IntData = _task.DataRD[strDicKey];

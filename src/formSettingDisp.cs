@@ -189,8 +189,7 @@ namespace JALLEZA
         /// <summary>
         /// Accepts a whole number inside Lower..Upper (both included). An empty or non-numeric
         /// entry gives msg019 and an out-of-range one msg020; the dialog then stays open with
-        /// DialogResult None. An accepted value is also stored in DataRD, because the settings
-        /// screen caller only refreshes from DataRD and does not read SettingValue.
+        /// DialogResult None. An accepted value is returned in SettingValue with DialogResult OK.
         /// </summary>
         private void cmdOk_Click(object sender, EventArgs e)
         {

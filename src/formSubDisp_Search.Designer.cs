@@ -702,6 +702,7 @@ namespace JALLEZA
         private void formSubDisp_Search_FormClosing(object sender, FormClosingEventArgs e)
         {
             comsave();
+            _task.THTCom.PortClose();
         }
 
         private void formSubDisp_Search_Load(object sender, EventArgs e)

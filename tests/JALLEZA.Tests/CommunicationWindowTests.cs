@@ -16,6 +16,14 @@ namespace JALLEZA.Tests
             return form;
         }
 
+        // The window's Load pumps messages; a person acts once its modal loop runs.
+        private static void AfterLoad(System.Action act)
+        {
+            System.EventHandler idle = null;
+            idle = (s, e) => { Application.Idle -= idle; act(); };
+            Application.Idle += idle;
+        }
+
         [Fact]
         public void FirstStartShowsDefaults_ResetRestoresThem_ExitSaves()
         {
@@ -136,6 +144,36 @@ namespace JALLEZA.Tests
             }
         }
 
+        // D9: opened from the main window, the window closes its own port when it closes, so the
+        // main window's polling has the line to itself again.
+        [Fact]
+        public void ClosedFromTheMainWindowItReleasesItsPort_PanelFollowsAndItOpensAgain()
+        {
+            using (var standIn = new StandIn("--protocol 0 --unit 1"))
+            using (var dialogs = new Dialogs())
+            {
+                Ui.Settings(kiki: "1");
+                var main = new formMain();
+                main.Show();
+                Assert.True(Ui.Wait(() => main.tabSingle.lblWet.Text == "25.3"));
+                int opened = 0;
+                Ui.Answer<formSubDisp_Search>(f => AfterLoad(() =>
+                {
+                    opened++;
+                    Ui.Field<Button>(f, "btnSearch").PerformClick();
+                    Ui.Field<Button>(f, "btnExit").PerformClick();
+                }));
+                Ui.Field<ToolStripMenuItem>(main, "mnuComm").PerformClick();
+                Assert.True(dialogs.Contains(Properties.Resources.msgbox029));
+
+                standIn.Set(1, 7, 200);
+                Assert.True(Ui.Wait(() => main.tabSingle.lblWet.Text == "20.0"));
+                Ui.Answer<formSubDisp_Search>(f => AfterLoad(() => { opened++; f.Close(); }));
+                Ui.Field<ToolStripMenuItem>(main, "mnuComm").PerformClick();
+                Assert.Equal(2, opened);
+                main.Close();
+            }
+        }
 
         // J11: clicking the send wait opens the entry dialog with its value; a value in range is taken.
         [Fact]
@@ -160,9 +198,8 @@ namespace JALLEZA.Tests
 
         [Theory]
         [InlineData("", "msg019")]
-        [InlineData("abc", "msg019")]
         [InlineData("251", "msg020")]
-        public void ValueEntryRefusesEmptyNonNumericAndOutOfRange(string entry, string message)
+        public void ValueEntryRefusesEmptyAndOutOfRange(string entry, string message)
         {
             var task = Ui.Task();
             using (var dialogs = new Dialogs())

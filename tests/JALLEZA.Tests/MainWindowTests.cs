@@ -36,6 +36,10 @@ namespace JALLEZA.Tests
                 Assert.True(Ui.Wait(() => task.DataRD[Key(2, 11)] == 222));
                 Assert.True(Ui.Wait(() => task.DataEmpty[Key(3, 7)] && task.DataEmpty[Key(3, 12)]));
                 Assert.False(task.DataConnect[3]);
+                // The alarm lamps' flags take item 10 in the same read that brings it, not a cycle later.
+                standIn.Set(1, 10, 0x04);
+                Assert.True(Ui.Wait(() => task.DataRD[Key(1, 10)] == 0x04));
+                Assert.True(Ui.Wait(() => task.Mon1_StateFlag[1].IntData == 0x04, 300));
 
                 // J3: another unit is read once when chosen; a unit without instrument shows the banner.
                 form.tabSingle.cmbEqName.SelectedIndex = 1;
@@ -149,6 +153,28 @@ namespace JALLEZA.Tests
                 string[] row = lines[3].Split(',');
                 Assert.Equal(new[] { "25.3", "30.1", "65.5", "42.0", "50.0", "0" }, row.Skip(1).Take(6));
                 Assert.Equal(new[] { "25.3", "30.1" }, row.Skip(7).Take(2));
+                form.Close();
+            }
+        }
+
+        // J6: the PDF printer (README, Printing) stands in for a printer.
+        [Fact]
+        public void PrintFromTheFileMenuPrintsTheWindow()
+        {
+            using (var standIn = new StandIn("--protocol 0 --unit 1"))
+            {
+                Ui.Settings();
+                var form = new formMain();
+                form.Show();
+                Assert.True(Ui.Wait(() => form.tabSingle.lblWet.Text == "25.3"));
+                string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+                int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0;
+                Func<bool> printed = () => Directory.Exists(pdfs) && Directory.GetFiles(pdfs, "*.pdf").Length > before;
+                Ui.Answer<Form>(d => ((Button)d.AcceptButton).PerformClick(), "DialogForm");
+                // Under Mono the page is printed on OK, while the preview, which stays blank, is open.
+                Ui.Answer<PrintPreviewDialog>(p => { Ui.Wait(printed, 30000); p.Close(); });
+                Ui.Field<ToolStripMenuItem>(form, "mnuPrint").PerformClick();
+                Assert.True(printed());
                 form.Close();
             }
         }

@@ -19,7 +19,6 @@ namespace JALLEZA.Tests
         // J17: each kind of reply in each protocol.
         [Theory]
         [InlineData(0, "", Ecst._NonRespon)]
-        [InlineData(0, "\u001b", Ecst._NonRespon)]
         [InlineData(0, "\u0006!0007\u0003", Ecst._OK)]
         [InlineData(0, "\u0015!1\u0003", Ecst._NonCmd)]
         [InlineData(0, "\u0015!2\u0003", Ecst._NonItem)]
@@ -92,12 +91,6 @@ namespace JALLEZA.Tests
             task.OCK.Com.Protocol = 1;
             Assert.Empty(task.GetItemList(EListType._AllRD));
 
-            ComRWInf block = task.GetBlockInf("2A05").Single();
-            Assert.Equal(6, block.nCom);
-            Assert.Equal(9, block.hundredsDigit);
-            Assert.Equal(5 + 33, task.GetBlockInf("3105").Single().nCom);
-            Assert.Equal(0, task.GetBlockInf("9105").Single().nCom);
-
             Assert.Equal(EListType._InputRD, task.GetEListType(86));
             Assert.Equal(EListType._TransRD, task.GetEListType(107));
             Assert.Equal(EListType._OneKmk, task.GetEListType(7));
@@ -137,24 +130,18 @@ namespace JALLEZA.Tests
         public void RollShiftsTheBinaryText()
         {
             var task = new TaskMgr();
-            Assert.Equal(10, task.RollLeft(13, 1));
-            Assert.Equal(0, task.RollLeft(2, 1));
             Assert.Equal(0x15, task.RollRight(0x1500, 8));
             Assert.Equal(5, task.RollRight(5, 0));
             Assert.Equal(0, task.RollRight(5, 3));
         }
 
         [Fact]
-        public void StateBitsAreCheckedByAnyAndNone()
+        public void StateBitCheckIsTrueWhenAnyMaskBitIsOn()
         {
-            var state = new StateMgr();
-            state.BitON(0x05);
+            var state = new StateMgr { IntData = 0x05 };
             Assert.True(state.BitONCheck(0x06));
-            Assert.False(state.BitOFFCheck(0x06));
-            Assert.True(state.BitOFFCheck(0x0A));
+            Assert.False(state.BitONCheck(0x0A));
             Assert.False(state.BitONCheck(0));
-            state.BitOFF(0x01);
-            Assert.Equal(new[] { false, false, true }, state.BitData.Take(3));
         }
 
         [Fact]

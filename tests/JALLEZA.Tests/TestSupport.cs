@@ -143,13 +143,16 @@ namespace JALLEZA.Tests
             return done();
         }
 
-        /// <summary>Runs the action on the first open form of type T, as a person would answer it.</summary>
-        public static void Answer<T>(Action<T> act) where T : Form
+        /// <summary>
+        /// Runs the action on the first open form of type T (and of the named class, for a
+        /// dialog whose class is the framework's own), as a person would answer it.
+        /// </summary>
+        public static void Answer<T>(Action<T> act, string className = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (className == null || f.GetType().Name == className));
                 if (form == null) return;
                 timer.Stop();
                 act(form);
