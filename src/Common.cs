@@ -18,6 +18,23 @@ namespace JALLEZA
         }
 
         /// <summary>
+        /// 応答している機器を一覧に入れ、設定画面の機器を選択する（一覧の並びの機器番号を lstUnits に入れる）
+        /// </summary>
+        public static void FillUnitList(TaskMgr task, ComboBox cmb, List<int> lstUnits)
+        {
+            lstUnits.Clear();
+            cmb.Items.Clear();
+            foreach (short nEq in task.RunItemArr)
+            {
+                lstUnits.Add(nEq);
+                cmb.Items.Add(task.EqNames[nEq - 1]);
+            }
+            int idx = lstUnits.IndexOf(task.OCK.SubSelectEqNo);
+            if (idx < 0 && lstUnits.Count > 0) idx = 0;
+            cmb.SelectedIndex = idx;
+        }
+
+        /// <summary>
         /// コントロールの初期位置・フォントを保存する
         /// </summary>
         public static ControlPositionType CreateControlPos(Control ctrl)

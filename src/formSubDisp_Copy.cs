@@ -44,18 +44,9 @@ namespace JALLEZA
         /// </summary>
         public void LoadProc()
         {
-            _lstUnits.Clear();
-            cmbSource.Items.Clear();
+            Common.FillUnitList(_task, cmbSource, _lstUnits);
             clbTarget.Items.Clear();
-            foreach (short nEq in _task.RunItemArr)
-            {
-                _lstUnits.Add(nEq);
-                cmbSource.Items.Add(_task.EqNames[nEq - 1]);
-                clbTarget.Items.Add(_task.EqNames[nEq - 1], false);
-            }
-            int idx = _lstUnits.IndexOf(_task.OCK.SubSelectEqNo);
-            if (idx < 0 && _lstUnits.Count > 0) idx = 0;
-            cmbSource.SelectedIndex = idx;
+            foreach (object name in cmbSource.Items) clbTarget.Items.Add(name, false);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

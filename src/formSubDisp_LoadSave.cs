@@ -54,16 +54,7 @@ namespace JALLEZA
         /// </summary>
         public void LoadProc()
         {
-            _lstUnits.Clear();
-            cmbUnit.Items.Clear();
-            foreach (short nEq in _task.RunItemArr)
-            {
-                _lstUnits.Add(nEq);
-                cmbUnit.Items.Add(_task.EqNames[nEq - 1]);
-            }
-            int idx = _lstUnits.IndexOf(_task.OCK.SubSelectEqNo);
-            if (idx < 0 && _lstUnits.Count > 0) idx = 0;
-            cmbUnit.SelectedIndex = idx;
+            Common.FillUnitList(_task, cmbUnit, _lstUnits);
         }
 
         /// <summary>

@@ -25,6 +25,17 @@ namespace JALLEZA.Tests
             return task;
         }
 
+        /// <summary>Copies unit 1 (the settings screen's unit) into unit 2 with the copy dialog.</summary>
+        private static formSubDisp_Copy CopyUnit1IntoUnit2(TaskMgr task)
+        {
+            var copy = new formSubDisp_Copy(task);
+            copy.LoadProc();
+            copy.Show();
+            Ui.Field<CheckedListBox>(copy, "clbTarget").SetItemChecked(1, true);
+            Ui.Field<Button>(copy, "btnOK").PerformClick();
+            return copy;
+        }
+
         private static formSubDisp_Set_New Screen(TaskMgr task, int unit)
         {
             task.OCK.MainSelectEqNo = task.OCK.SubSelectEqNo = unit;
@@ -113,11 +124,7 @@ namespace JALLEZA.Tests
                 standIn.Set(1, 3, 2);
                 standIn.Set(1, 6, 50);
                 TaskMgr task = ReadUnits(2);
-                var copy = new formSubDisp_Copy(task);
-                copy.LoadProc();
-                copy.Show();
-                Ui.Field<CheckedListBox>(copy, "clbTarget").SetItemChecked(1, true);
-                Ui.Field<Button>(copy, "btnOK").PerformClick();
+                var copy = CopyUnit1IntoUnit2(task);
 
                 Assert.Equal(2, standIn.Get(2, 3));
                 Assert.Equal(50, standIn.Get(2, 6));
@@ -136,11 +143,7 @@ namespace JALLEZA.Tests
             {
                 standIn.Set(1, 3, 2);
                 TaskMgr task = ReadUnits(2);
-                var copy = new formSubDisp_Copy(task);
-                copy.LoadProc();
-                copy.Show();
-                Ui.Field<CheckedListBox>(copy, "clbTarget").SetItemChecked(1, true);
-                Ui.Field<Button>(copy, "btnOK").PerformClick();
+                var copy = CopyUnit1IntoUnit2(task);
 
                 Assert.True(dialogs.Contains(Properties.Resources.msg039));
                 Assert.True(dialogs.Contains(Properties.Resources.msg150));
