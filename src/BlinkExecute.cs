@@ -123,6 +123,8 @@ namespace JALLEZA
             // the UI thread, so colours can be set without invoking.
             _timerMain.Interval = 500;
             _timerMain.Tick += new EventHandler(_timerMain_Tick);
+            // The timer ends with the control, so it never ticks on a disposed one.
+            if (target is Control) ((Control)target).Disposed += (s, e) => _timerMain.Dispose();
         }
 
         /// <summary>

@@ -250,7 +250,7 @@ namespace JALLEZA
                     {
                         // Each reply word is cast to Int16, so hex values of 8000 and above are
                         // stored as negative numbers.
-                        Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
+                        Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
                         ushort offsetKey = (ushort)(sznCom + i);
                         string key = Common.GetDicKey(nEqNo, offsetKey);
                         _task.DataRD[key] = tmpData;
@@ -260,7 +260,7 @@ namespace JALLEZA
                 {
                     for (ushort i = 0; i < szDataNo; i++)
                     {
-                        Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
+                        Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
                         ushort offsetKey = (ushort)(sznCom + i);
                         string key = Common.GetDicKey(nEqNo, offsetKey);
                         _task.DataRD[key] = tmpData;
@@ -355,7 +355,7 @@ namespace JALLEZA
                         {
                             for (ushort i = 0; i <= szDataNo; i++)
                             {
-                                Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
+                                Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
                                 ushort offsetKey = (ushort)(sznCom + i);
                                 szWCom = Common.GetDicKey(nEqNo, offsetKey);
                                 _task.DataRD[szWCom] = tmpData;
@@ -365,7 +365,7 @@ namespace JALLEZA
                         {
                             for (ushort i = 0; i < szDataNo; i++)
                             {
-                                Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, i+1));
+                                Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
                                 ushort offsetKey = (ushort)(sznCom + i);
                                 szWCom = Common.GetDicKey(nEqNo, offsetKey);
                                 _task.DataRD[szWCom] = tmpData;
@@ -459,7 +459,7 @@ namespace JALLEZA
                     {
                         bRet = true;
                         //2014/12/18 データ数の追加
-                        _task.DataRD[key] = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, 1));
+                        _task.DataRD[key] = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, 1));
                         _task.DataEmpty[key] = false;
                         _task.DataConnect[nEqNo] = true;
                     }
@@ -502,7 +502,7 @@ namespace JALLEZA
                             // The result is true if at least one unit answered.
                             bRet = true;
                             //2014/12/18 データ数の追加
-                            _task.DataRD[key] = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(null, 1));
+                            _task.DataRD[key] = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, 1));
                             _task.DataEmpty[key] = false;
                             _task.DataConnect[eqNo] = true;
                             _task.RunItemArr.Add((short)eqNo);

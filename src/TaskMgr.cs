@@ -468,7 +468,7 @@ namespace JALLEZA
                     {
                         // The function code is taken from characters 3 and 4 of the text reply. An
                         // echo of 03, 06 or 10 means success, and 83 or 86 carries an error code
-                        // in characters 5 and 6.
+                        // in characters 5 and 6 (a reply that ends before them gives NG).
                         szLingHad = szRecv.Substring(3, 2);
 
                         switch (szLingHad)
@@ -485,6 +485,11 @@ namespace JALLEZA
 
                             case "83":
                             case "86":
+                                if (szRecv.Length < 7)
+                                {
+                                    retSts = Ecst._NG;          // NG
+                                    break;
+                                }
                                 szErrCode = szRecv.Substring(5, 2);
                                 int nErrNo = (szError.IndexOf(szErrCode) + 2) / 2;
 
@@ -654,9 +659,9 @@ namespace JALLEZA
         /// <returns>作成する</returns>
         public List<ComRWInf> GetItemList(EListType type, UInt16 sznCom=0)
         {
-            // The list type decides the items. A full or online read covers items 1 to 12 and a
-            // write-all covers items 1 to 6. Any protocol other than 0, 2 or 3, and any type not
-            // listed here, returns an empty list.
+            // The list type decides the items. A full, online or ReadCancel's reread covers items
+            // 1 to 12 and a write-all covers items 1 to 6. Any protocol other than 0, 2 or 3, and
+            // any type not listed here, returns an empty list.
             List<ComRWInf> lstItem = new List<ComRWInf>();
             lstItem.Clear();
 
@@ -668,6 +673,7 @@ namespace JALLEZA
             {
                 case EListType._AllRD:
                 case EListType._OnlineRD:
+                case EListType._INTRD:
                     short iProtocol = OCK.Com.Protocol;
 
                     switch (iProtocol)
@@ -1504,7 +1510,7 @@ namespace JALLEZA
                     {
                         if (pkSize.Kind == PaperKind.A4)
                         {
-                            doc.PrinterSettings.DefaultPageSettings.PaperSize = pkSize;
+                            doc.DefaultPageSettings.PaperSize = pkSize;
                             break;
                         }
                     }

@@ -131,7 +131,7 @@ namespace JALLEZA
             // Parameters are copied into locals once, so a later SetParameter call does not change
             // the eq number or item list of a read already running.
             List<ComRWInf> lstComs = _lstReadItems;
-            formReadDisp formLoading;
+            formReadDisp formLoading = null;
 
             try
             {
@@ -193,6 +193,7 @@ namespace JALLEZA
             catch (Exception ex)
             {
                 string errMsg = ex.Message;
+                if (formLoading != null) formLoading.CloseScreen();
                 // Any exception ends the read early, but the code still falls through to
                 // SendComplete, so OnComplete is always raised.
                 System.Windows.Forms.MessageBox.Show(errMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);

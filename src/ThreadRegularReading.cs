@@ -159,7 +159,7 @@ namespace JALLEZA
                         {
                             // The short cast wraps values above 32767. For example, 65535 becomes
                             // -1.
-                            short nData =(short)API.ConvHexToInt(_task.THTCom.GetNData(null, nNo + 1));
+                            short nData =(short)API.ConvHexToInt(_task.THTCom.GetNData(strRread, nNo + 1));
                             
 
                             ushort nn = (ushort)((nCom ) + nNo);
@@ -175,7 +175,7 @@ namespace JALLEZA
                     {
                         for(ushort nNo = 0; nNo < nD100Val; nNo++)
                         {
-                            short sData = (short)API.ConvHexToInt(_task.THTCom.GetNData(null, nNo + 1));   //0000
+                            short sData = (short)API.ConvHexToInt(_task.THTCom.GetNData(strRread, nNo + 1));   //0000
                             ushort nn = (ushort)((nCom) + nNo);
                             string strDicKey = Common.GetDicKey(nEqNo, nn);
                             _task.DataRD[strDicKey] = sData;

@@ -131,7 +131,7 @@ namespace JALLEZA
             string szData="";
             short shData;//
             List<ComRWInf> lstComs = _lstWritenComs;
-            formReadDisp formLoading;
+            formReadDisp formLoading = null;
 
             try
             {
@@ -223,6 +223,7 @@ namespace JALLEZA
             catch (Exception ex)
             {
                 string errMsg = ex.Message;
+                if (formLoading != null) formLoading.CloseScreen();
                 System.Windows.Forms.MessageBox.Show(errMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
 

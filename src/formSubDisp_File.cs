@@ -37,8 +37,8 @@ namespace JALLEZA
         }
 
         /// <summary>
-        /// Both lists hold the same names in unit order. SelectedIndex = 0 throws when ConnectCnt
-        /// is 0, because the lists are then empty.
+        /// Both lists hold the same names in unit order. With ConnectCnt 0 the lists stay empty and
+        /// nothing is selected.
         /// </summary>
         private void formSubDisp_File_Load(object sender, EventArgs e)
         {
@@ -49,8 +49,11 @@ namespace JALLEZA
                 cmbChCopy.Items.Add(_task.EqNames[nEq]);
                 cmbChEnd.Items.Add(_task.EqNames[nEq]);
             }
-            cmbChCopy.SelectedIndex = 0;
-            cmbChEnd.SelectedIndex = 0;
+            if (cmbChCopy.Items.Count > 0)
+            {
+                cmbChCopy.SelectedIndex = 0;
+                cmbChEnd.SelectedIndex = 0;
+            }
 
             // The change handlers run while the two lists are filled above and can leave OK
             // enabled after only the first list is set. Both lists now show the same unit, so OK

@@ -90,6 +90,7 @@ namespace JALLEZA
                 return;
             }
 
+            _task.OCK.Com.Port = cmbPort.Text;
             _task.LoadComSet(
                         _task.OCK.Com.Protocol,
                         _task.OCK.Com.Port,
@@ -650,6 +651,9 @@ namespace JALLEZA
             }
             else
             {
+                // Nothing found: the shown settings, not the last one tried, stay in use.
+                ComSet_Update();
+                _task.Protocol_Update(false);
                 stsLamp.BackColor = Color.Red;
                 stsStatus.Text = Properties.Resources.tabSingleChannel_004_lblErrDisp;
             }
@@ -887,6 +891,7 @@ namespace JALLEZA
             form.CurrentValue = Convert.ToInt16(lstLables[btnNo].Text);
 
             DialogResult ret = form.ShowDialog(this);
+            form.Dispose();
 
             if (ret == DialogResult.Cancel)
             {
@@ -906,6 +911,7 @@ namespace JALLEZA
             {
                 return;
             }
+            if (label.Font.Bold) return;
             label.Font = new Font(label.Font.Name, label.Font.Size, FontStyle.Bold);
         }
 

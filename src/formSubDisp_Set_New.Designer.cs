@@ -1072,7 +1072,7 @@ namespace JALLEZA
 	    private void lstLables_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 	    {
 	        Label targetLABEL = sender as Label;
-	        if (targetLABEL == null){return;}
+	        if (targetLABEL == null || targetLABEL.Font.Bold){return;}
 	        Font boldFONT = new Font(targetLABEL.Font.Name, targetLABEL.Font.Size, FontStyle.Bold);
 	        targetLABEL.Font = boldFONT;
 	    }
@@ -1120,6 +1120,7 @@ namespace JALLEZA
             key = Common.GetDicKey(iNo, nCom);
             frm.CurrentValue = _task.DataRD[key];
             DialogResult ret = frm.ShowDialog(this);
+            frm.Dispose();
             if (ret == DialogResult.Cancel) { return; }
             _task.Sendcomm.OneItemWrite(iNo, nCom, 0, API.Right("0000" + API.ConvShortToHex(frm.SettingValue), 4), true);
             _task.SubDispUpdateReq = true;
@@ -1564,6 +1565,7 @@ namespace JALLEZA
 					}
 				}
 			}
+			ResumeLayout();
 		}
 
 		private void formSubDisp_Set_New_Resize(object sender, System.EventArgs e)

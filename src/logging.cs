@@ -104,8 +104,8 @@ namespace JALLEZA
             {
                 for (int j = 0; j < ChanelNoMax; j++)
                 {
-                    // A unit that is not connected writes no text and no comma, so the columns
-                    // after it shift left in that row.
+                    // A unit that is not connected writes empty fields, so the columns after it
+                    // stay under their headers.
                     if (_task.DataConnect[i + 1])
                     {
                         //2015/05/29 連番号を文字列（桁数を変更可能）に変更
@@ -114,7 +114,7 @@ namespace JALLEZA
                     }
                     else
                     {
-                        sb.Append("");
+                        sb.Append(",");
                     }
                 }
             }

@@ -676,18 +676,20 @@ namespace JALLEZA {
                     }
                 }
             }
+            ResumeLayout();
         }
 
         /// <summary>
-        /// Rebuilds the list from the first ConnectCnt names. MainSelectEqNo is one-based and 0
-        /// maps to the first entry. Setting SelectedIndex raises cmbEqName_SelectedIndexChanged.
+        /// Rebuilds the list from the first ConnectCnt names. MainSelectEqNo is one-based; 0 maps
+        /// to the first entry and a number past the list to its last (none when the list is
+        /// empty). Setting SelectedIndex raises cmbEqName_SelectedIndexChanged.
         /// </summary>
         public void EqNameUpdate() {
             cmbEqName.Items.Clear();
             for (int i = 0; i < _task.OCK.ConnectCnt; i++) {
                 cmbEqName.Items.Add(_task.EqNames[i]);
             }
-            cmbEqName.SelectedIndex = Math.Max(0, _task.OCK.MainSelectEqNo - 1);
+            cmbEqName.SelectedIndex = Math.Min(Math.Max(0, _task.OCK.MainSelectEqNo - 1), cmbEqName.Items.Count - 1);
         }
 
         public void RefreshScreen() {
@@ -714,12 +716,12 @@ namespace JALLEZA {
                             int wcnt = ls[i].DataNo;
                             if (wcnt == 0) {
                                 for (ushort j = 0; j <= wcnt; j++) {
-                                    dicKey = Common.GetDicKey(selEqNo, head);
+                                    dicKey = Common.GetDicKey(selEqNo, head + j);
                                     _task.DataRD[dicKey] = _task.DataDefaut[dicKey];
                                 }
                             } else {
                                 for (ushort j = 0; j < wcnt; j++) {
-                                    dicKey = Common.GetDicKey(selEqNo, head);
+                                    dicKey = Common.GetDicKey(selEqNo, head + j);
                                     _task.DataRD[dicKey] = _task.DataDefaut[dicKey];
                                 }
                             }

@@ -108,8 +108,10 @@ namespace JALLEZA.Tests
             using (var standIn = new StandIn("--protocol 0 --unit 1"))
             using (var dialogs = new Dialogs())
             {
-                Ui.Settings(kiki: "1");
+                // The write goes out on the port chosen in the window, not the saved one.
+                Ui.Settings(kiki: "1", port: "/dev/ttyUSB6");
                 var form = Open();
+                Ui.Field<ComboBox>(form, "cmbPort").Text = StandIn.Port;
                 Ui.Field<ComboBox>(form, "cmbSpeed").Text = "38400";
                 Ui.Field<ComboBox>(form, "cmbDatabit").Text = "8 odd";
                 Ui.Field<ComboBox>(form, "cmbStopbit").Text = "2 bit";

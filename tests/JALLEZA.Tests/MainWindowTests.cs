@@ -131,9 +131,9 @@ namespace JALLEZA.Tests
         [Fact]
         public void LoggingWritesTwoHeaderLinesThenARowACycleUntilStopped()
         {
-            using (var standIn = new StandIn("--protocol 0 --unit 1 --unit 2"))
+            using (var standIn = new StandIn("--protocol 0 --unit 1 --unit 3"))
             {
-                Ui.Settings(units: 2);
+                Ui.Settings(units: 3);
                 var form = new formMain();
                 form.Show();
                 DateTime now = DateTime.Now;
@@ -152,7 +152,9 @@ namespace JALLEZA.Tests
                 Assert.StartsWith("\"" + Properties.Resources.log01 + "\",WET_IN,DRY_IN,HUMI_IN,TEMP_OUT,HUMI_OUT,STAT_FLAG,", lines[1]);
                 string[] row = lines[3].Split(',');
                 Assert.Equal(new[] { "25.3", "30.1", "65.5", "42.0", "50.0", "0" }, row.Skip(1).Take(6));
-                Assert.Equal(new[] { "25.3", "30.1" }, row.Skip(7).Take(2));
+                // The absent unit 2 keeps its six columns, empty, so unit 3 stays under its headers.
+                Assert.Equal(new[] { "", "", "", "", "", "" }, row.Skip(7).Take(6));
+                Assert.Equal(new[] { "25.3", "30.1" }, row.Skip(13).Take(2));
                 form.Close();
             }
         }
@@ -185,9 +187,14 @@ namespace JALLEZA.Tests
         {
             var task = Ui.Task(units: 1);
             task.ComPortOpen = true;
+            task.ReadStat[1] = true;
+            task.OCK.MainSelectEqNo = 3;
             var panel = new tabSingleChannel();
             panel.InitializeProc(task);
             panel.LoadProc();
+            // A unit number past the list selects its last unit.
+            Assert.Equal(1, task.OCK.MainSelectEqNo);
+            Assert.True(Ui.LaysOutAfterResize(panel));
             task.DataRD[Key(1, 12)] = 1250;
             task.DataRD[Key(1, 9)] = -5;
             task.Mon1_StateFlag[1].IntData = 0x01 | 0x04 | 0x80;

@@ -87,7 +87,7 @@ namespace JALLEZA.Tests
             Assert.Equal(Enumerable.Range(1, 12), task.GetItemList(EListType._AllRD).Select(i => (int)i.nCom));
             Assert.Equal(Enumerable.Range(1, 6), task.GetItemList(EListType._WRITEALL).Select(i => (int)i.nCom));
             Assert.Equal(9, task.GetItemList(EListType._OneKmk, 9).Single().nCom);
-            Assert.Empty(task.GetItemList(EListType._INTRD));
+            Assert.Equal(12, task.GetItemList(EListType._INTRD).Count);
             task.OCK.Com.Protocol = 1;
             Assert.Empty(task.GetItemList(EListType._AllRD));
 

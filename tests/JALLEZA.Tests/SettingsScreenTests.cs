@@ -114,6 +114,15 @@ namespace JALLEZA.Tests
             Assert.Equal(string.Format(Properties.Resources.msg117, "Unit1"), screen.lblReadStatus.Text);
             Assert.Equal(2, screen.cmbcomspeed.SelectedIndex);
             Assert.Equal(1, task.DataRD[Key(1, 3)]);
+            Assert.True(Ui.LaysOutAfterResize(screen));
+
+            // With no unit connected the dialog opens with empty lists.
+            task.OCK.ConnectCnt = 0;
+            using (var empty = new formSubDisp_File(task))
+            {
+                empty.Show();
+                Assert.False(Ui.Field<Button>(empty, "btnOKCh").Enabled);
+            }
         }
 
         [Fact]
@@ -235,6 +244,12 @@ namespace JALLEZA.Tests
                 trs.Send();
                 Assert.Equal(66, standIn.Get(1, 6));
                 Assert.Equal(ERDFs._ReadFile, task.RDFStat[1]);
+                Assert.Equal(66, task.DataRD[Key(1, 6)]);
+
+                // STOP during a receive: the unit's values are read again from its instrument.
+                stop.Start();
+                trs.Receive();
+                Assert.Equal(ERDFs._NoneFile, task.RDFStat[1]);
                 Assert.Equal(66, task.DataRD[Key(1, 6)]);
                 trs.EndFlag = true;
                 trs.Close();

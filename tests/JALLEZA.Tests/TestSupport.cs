@@ -160,6 +160,15 @@ namespace JALLEZA.Tests
             timer.Start();
         }
 
+        /// <summary>Resizes the control, then tells whether a docked control added to it is laid out.</summary>
+        public static bool LaysOutAfterResize(Control control)
+        {
+            control.Size = new System.Drawing.Size(control.Width + 40, control.Height + 20);
+            var fill = new Panel { Dock = DockStyle.Fill };
+            control.Controls.Add(fill);
+            return fill.Size == control.ClientSize;
+        }
+
         /// <summary>Writes the settings file beside the program and returns it loaded.</summary>
         public static SystemXML Settings(string protocol = "Shinko", string kiki = "1", int units = 1, string port = StandIn.Port, int valueRead = 0)
         {
