@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JALLEZA.Tests
 {
-    /// <summary>J8-J10: the communication window against the stand-in.</summary>
+    /// <summary>The communication window against the stand-in.</summary>
     public class CommunicationWindowTests
     {
         private static formSubDisp_Search Open()
@@ -146,7 +146,7 @@ namespace JALLEZA.Tests
             }
         }
 
-        // D9: opened from the main window, the window closes its own port when it closes, so the
+        // Opened from the main window, the window closes its own port when it closes, so the
         // main window's polling has the line to itself again.
         [Fact]
         public void ClosedFromTheMainWindowItReleasesItsPort_PanelFollowsAndItOpensAgain()
@@ -177,7 +177,7 @@ namespace JALLEZA.Tests
             }
         }
 
-        // J11: clicking the send wait opens the entry dialog with its value; a value in range is taken.
+        // Clicking the send wait opens the entry dialog with its value; a value in range is taken.
         [Fact]
         public void ValueEntryTakesAValueInRangeAndTheLabelShowsIt()
         {

@@ -8,7 +8,7 @@ using static JALLEZA.Tests.Ui;
 
 namespace JALLEZA.Tests
 {
-    /// <summary>J1-J5, J7, J18: start-up, the monitor panel, polling, logging and exit.</summary>
+    /// <summary>Start-up, the monitor panel, polling, logging and exit.</summary>
     public class MainWindowTests
     {
         [Fact]
@@ -30,7 +30,7 @@ namespace JALLEZA.Tests
                 Assert.Equal("65.5", form.tabSingle.lblHum.Text);
                 Assert.True(Ui.Wait(() => form.tabSingle.prgMV1.Value == 420));
 
-                // J4: polling keeps every answering unit current and marks the absent one empty.
+                // Polling keeps every answering unit current and marks the absent one empty.
                 standIn.Set(1, 7, 200);
                 Assert.True(Ui.Wait(() => form.tabSingle.lblWet.Text == "20.0"));
                 Assert.True(Ui.Wait(() => task.DataRD[Key(2, 11)] == 222));
@@ -41,7 +41,7 @@ namespace JALLEZA.Tests
                 Assert.True(Ui.Wait(() => task.DataRD[Key(1, 10)] == 0x04));
                 Assert.True(Ui.Wait(() => task.Mon1_StateFlag[1].IntData == 0x04, 300));
 
-                // J3: another unit is read once when chosen; a unit without instrument shows the banner.
+                // Another unit is read once when chosen; a unit without instrument shows the banner.
                 form.tabSingle.cmbEqName.SelectedIndex = 1;
                 Assert.True(task.ReadStat[2]);
                 Assert.Equal(ERDFs._THTFile, task.RDFStat[2]);
@@ -49,7 +49,6 @@ namespace JALLEZA.Tests
                 form.tabSingle.cmbEqName.SelectedIndex = 2;
                 Assert.True(Ui.Wait(() => form.tabSingle.lblErrDisp.Visible));
 
-                // J7
                 File.Delete(SystemXML.FilePath);
                 form.Close();
                 Assert.True(File.Exists(SystemXML.FilePath));
@@ -127,7 +126,6 @@ namespace JALLEZA.Tests
             }
         }
 
-        // J5
         [Fact]
         public void LoggingWritesTwoHeaderLinesThenARowACycleUntilStopped()
         {
@@ -159,7 +157,7 @@ namespace JALLEZA.Tests
             }
         }
 
-        // J6: the PDF printer (README, Printing) stands in for a printer.
+        // The PDF printer (README, Printing) stands in for a printer.
         [Fact]
         public void PrintFromTheFileMenuPrintsTheWindow()
         {
@@ -219,7 +217,6 @@ namespace JALLEZA.Tests
             Assert.True(panel.lblErrDisp.Visible);
         }
 
-        // J18
         [Fact]
         public void BlinkAlternatesTheColoursAndRestoresThem()
         {

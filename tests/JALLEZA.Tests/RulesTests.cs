@@ -16,7 +16,7 @@ namespace JALLEZA.Tests
             return task;
         }
 
-        // J17: each kind of reply in each protocol.
+        // Each kind of reply in each protocol.
         [Theory]
         [InlineData(0, "", Ecst._NonRespon)]
         [InlineData(0, "\u0006!0007\u0003", Ecst._OK)]
@@ -43,7 +43,7 @@ namespace JALLEZA.Tests
             Assert.Equal(expected, Task(protocol).ComErrMk(1, reply));
         }
 
-        // J17 with real replies: reads, writes, range errors and key lock in the Modbus framings.
+        // Real replies: reads, writes, range errors and key lock in the Modbus framings.
         [Theory]
         [InlineData("Modbus ASCII")]
         [InlineData("Modbus RTU")]

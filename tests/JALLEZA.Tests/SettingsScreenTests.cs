@@ -7,7 +7,7 @@ using static JALLEZA.Tests.Ui;
 
 namespace JALLEZA.Tests
 {
-    /// <summary>J12-J16: the settings screen and its dialogs.</summary>
+    /// <summary>The settings screen and its dialogs.</summary>
     public class SettingsScreenTests
     {
         /// <summary>A TaskMgr whose answering units were checked and read, as at start-up.</summary>
