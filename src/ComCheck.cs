@@ -42,8 +42,7 @@ namespace JALLEZA
                 {
                     _task.ComPortOpen = false;
                     string msg = string.Format("{0}\n{1}", Properties.Resources.msg005, Properties.Resources.msg007);
-                    string tmp = Properties.Resources.msg000;
-                    MessageBox.Show(msg, tmp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(msg, Properties.Resources.msg000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 bFlag = true;
             }
@@ -58,8 +57,7 @@ namespace JALLEZA
                         {
                             _task.ComPortOpen = false;
                             string msg = string.Format("{0}\n{1}", Properties.Resources.msg005, Properties.Resources.msg007);
-                            string tmp = Properties.Resources.msg000;
-                            MessageBox.Show(msg, tmp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(msg, Properties.Resources.msg000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             bFlag = true;
                         }
                     }
@@ -67,8 +65,7 @@ namespace JALLEZA
                     {
                         _task.ComPortOpen = false;
                         string msg = string.Format("{0}\n{1}", Properties.Resources.msg005, Properties.Resources.msg007);
-                        string tmp = Properties.Resources.msg000;
-                        MessageBox.Show(msg, tmp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(msg, Properties.Resources.msg000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         bFlag = true;
                     }
                 }
@@ -182,9 +179,8 @@ namespace JALLEZA
                     {
                         retVal = _task.THTCom.RWcomm(szAddr, szSub, szCmd, szItem, szData, sRtry, szDtnum, szBnum);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string err = ex.Message;
                         CommErrorShow();
                         return string.Empty;
                     }
@@ -197,9 +193,9 @@ namespace JALLEZA
         /// 単品読込み
         /// </summary>
         /// <param name="nEqNo">機器NO</param>
-        /// <param name="sznCom">通信番号</param>
+        /// <param name="nCom">通信番号</param>
         /// <returns>リード結果</returns>
-        public Ecst OneItemRead(int nEqNo, ushort sznCom, int szhundredsDigit, int szDataNo)
+        public Ecst OneItemRead(int nEqNo, ushort nCom, int hundredsDigit, int nDataNo)
         {
             string chkArea = _task.GetEqAddr(nEqNo);
             chkArea = chkArea.ToUpper();
@@ -207,31 +203,30 @@ namespace JALLEZA
 
             // The item code is built from the command table entry: its first character, then the
             // hundreds digit as one hex digit, then two characters taken from index 2.
-            string szKmk = _task.Com_Kmk[(int)(sznCom)].Substring(2, 2);//043
-            string szHexstart = _task.Com_Kmk[(int)(sznCom)].Substring(0, 1);//0
-            string szHexend = szHexstart + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x2}", szKmk);
-            szHexend = szHexend.ToUpper();
-            string szKmkKansennnDigit;
+            string szKmk = _task.Com_Kmk[nCom].Substring(2, 2);//043
+            string szHexstart = _task.Com_Kmk[nCom].Substring(0, 1);//0
+            string szItem = szHexstart + string.Format("{0:x1}", hundredsDigit) + string.Format("{0:x2}", szKmk);
+            szItem = szItem.ToUpper();
+            string szDataNoHex;
             
             //* 2014/12/18 データ数が0の時
-            if (szDataNo == 0)
+            if (nDataNo == 0)
             {
-                szKmkKansennnDigit = string.Format("{0:x4}", szDataNo + 1);
-                szKmkKansennnDigit = szKmkKansennnDigit.ToUpper();
+                szDataNoHex = string.Format("{0:x4}", nDataNo + 1);
+                szDataNoHex = szDataNoHex.ToUpper();
             }
             else
             {
-                szKmkKansennnDigit = string.Format("{0:x4}", szDataNo);
-                szKmkKansennnDigit = szKmkKansennnDigit.ToUpper();
+                szDataNoHex = string.Format("{0:x4}", nDataNo);
+                szDataNoHex = szDataNoHex.ToUpper();
             }
 
             try
             {
-                ret = _task.Sendcomm.ReadDT(chkArea, szHexend, szKmkKansennnDigit, 3);
+                ret = _task.Sendcomm.ReadDT(chkArea, szItem, szDataNoHex, 3);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
                 CommErrorShow();
             }
             //　返り値（ｴﾗｰ/OK）のメッセージチェック
@@ -241,27 +236,27 @@ namespace JALLEZA
             if (retEcst == Ecst._OK)
             {
                 //2014/12/18 データ数が0の時
-                if (szDataNo == 0)
+                if (nDataNo == 0)
                 {
-                    // The loop runs once when the count is 0 and szDataNo times otherwise, which
+                    // The loop runs once when the count is 0 and nDataNo times otherwise, which
                     // matches the word count in the request. Word n of the reply goes to key
-                    // sznCom + n.
-                    for (ushort i = 0; i <= szDataNo; i++)
+                    // nCom + n.
+                    for (ushort i = 0; i <= nDataNo; i++)
                     {
                         // Each reply word is cast to Int16, so hex values of 8000 and above are
                         // stored as negative numbers.
                         Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
-                        ushort offsetKey = (ushort)(sznCom + i);
+                        ushort offsetKey = (ushort)(nCom + i);
                         string key = Common.GetDicKey(nEqNo, offsetKey);
                         _task.DataRD[key] = tmpData;
                     }
                 }
                 else 
                 {
-                    for (ushort i = 0; i < szDataNo; i++)
+                    for (ushort i = 0; i < nDataNo; i++)
                     {
                         Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
-                        ushort offsetKey = (ushort)(sznCom + i);
+                        ushort offsetKey = (ushort)(nCom + i);
                         string key = Common.GetDicKey(nEqNo, offsetKey);
                         _task.DataRD[key] = tmpData;
                     }
@@ -281,33 +276,33 @@ namespace JALLEZA
         /// 単品書込み
         /// </summary>
         /// <param name="nEqNo">機器NO</param>
-        /// <param name="sznCom">通信番号</param>
-        /// <param name="szDataNo">データ数</param>
+        /// <param name="nCom">通信番号</param>
+        /// <param name="nDataNo">データ数</param>
         /// <param name="szData">データ</param>
         /// <param name="bReadChk">確認リード実施</param>
         /// <returns>ライト結果</returns>
-        public Ecst OneItemWrite(int nEqNo, ushort sznCom,int szDataNo, string szData, bool bReadChk = true)
+        public Ecst OneItemWrite(int nEqNo, ushort nCom,int nDataNo, string szData, bool bReadChk = true)
         {
             string chkArea = _task.GetEqAddr(nEqNo);
             chkArea = chkArea.ToUpper();
             string ret = string.Empty;
-            string szWCom = Common.GetDicKey(nEqNo, sznCom);
-            string szWCom2 = _task.Com_Kmk[(int)(sznCom)];
-            string szKmkKansennnDigit;
+            string key = Common.GetDicKey(nEqNo, nCom);
+            string szItem = _task.Com_Kmk[nCom];
+            string szDataNoHex;
             string szByteNo;
 
-            if (szDataNo == 0)
+            if (nDataNo == 0)
             {
-                szKmkKansennnDigit = string.Format("{0:x4}", szDataNo + 1);
+                szDataNoHex = string.Format("{0:x4}", nDataNo + 1);
                 // The byte count is two bytes per word: a count of 0 or 1 gives "02", 5 gives
                 // "0A".
-                szByteNo = string.Format("{0:x2}", 2 * (szDataNo + 1));
+                szByteNo = string.Format("{0:x2}", 2 * (nDataNo + 1));
             }
             else
             {
-                szKmkKansennnDigit = string.Format("{0:x4}", szDataNo);
-                szKmkKansennnDigit = szKmkKansennnDigit.ToUpper();
-                szByteNo = string.Format("{0:x2}", 2 * szDataNo);
+                szDataNoHex = string.Format("{0:x4}", nDataNo);
+                szDataNoHex = szDataNoHex.ToUpper();
+                szByteNo = string.Format("{0:x2}", 2 * nDataNo);
                 szByteNo = szByteNo.ToUpper();
             }
 
@@ -315,11 +310,10 @@ namespace JALLEZA
             {
                 // Data goes out in upper-case hex whatever case the caller passed.
                 szData = szData.ToUpper();
-                ret = _task.Sendcomm.WriteDT(chkArea, szWCom2, szData, szKmkKansennnDigit, szByteNo);
+                ret = _task.Sendcomm.WriteDT(chkArea, szItem, szData, szDataNoHex, szByteNo);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
                 CommErrorShow();
             }
 
@@ -327,7 +321,7 @@ namespace JALLEZA
             {
                 // The port timeout is reset to the configured value after each write, whether it
                 // succeeded or threw.
-                _task.THTCom.TimeOut = (int)_task.OCK.Com.TimeOut;
+                _task.THTCom.TimeOut = _task.OCK.Com.TimeOut;
             }
             //　返り値（ｴﾗｰ/OK）のメッセージチェック
             Ecst retEcst = _task.ComErrMk(nEqNo, ret);
@@ -338,11 +332,10 @@ namespace JALLEZA
                     try
                     {
                         //　確認リード
-                        ret = _task.Sendcomm.ReadDT(chkArea, szWCom2, szKmkKansennnDigit);
+                        ret = _task.Sendcomm.ReadDT(chkArea, szItem, szDataNoHex);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string err = ex.Message;
                         CommErrorShow();
                     }
                     //　返り値（ｴﾗｰ/OK）のメッセージチェック
@@ -351,32 +344,32 @@ namespace JALLEZA
                     if (retEcstRD == Ecst._OK)
                     {
                         //　2014/12/18 item数が0以下の時のアルゴリズムを追加
-                        if (szDataNo == 0)
+                        if (nDataNo == 0)
                         {
-                            for (ushort i = 0; i <= szDataNo; i++)
+                            for (ushort i = 0; i <= nDataNo; i++)
                             {
                                 Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
-                                ushort offsetKey = (ushort)(sznCom + i);
-                                szWCom = Common.GetDicKey(nEqNo, offsetKey);
-                                _task.DataRD[szWCom] = tmpData;
+                                ushort offsetKey = (ushort)(nCom + i);
+                                key = Common.GetDicKey(nEqNo, offsetKey);
+                                _task.DataRD[key] = tmpData;
                             }
                         }
                         else
                         {
-                            for (ushort i = 0; i < szDataNo; i++)
+                            for (ushort i = 0; i < nDataNo; i++)
                             {
                                 Int16 tmpData = (Int16)API.ConvHexToInt(_task.THTCom.GetNData(ret, i+1));
-                                ushort offsetKey = (ushort)(sznCom + i);
-                                szWCom = Common.GetDicKey(nEqNo, offsetKey);
-                                _task.DataRD[szWCom] = tmpData;
+                                ushort offsetKey = (ushort)(nCom + i);
+                                key = Common.GetDicKey(nEqNo, offsetKey);
+                                _task.DataRD[key] = tmpData;
                             }
                         }
 
                         //リアルタイム値を変更したとき、全部読みをする
-                        if (_task.GetEListType(sznCom) != EListType._OneKmk)
+                        if (_task.GetEListType(nCom) != EListType._OneKmk)
                         {
                             //　リードスレッド処理呼び出し
-                            _task.ThreadReadStart(nEqNo, _task.GetItemList(_task.GetEListType(sznCom), 0), true);
+                            _task.ThreadReadStart(nEqNo, _task.GetItemList(_task.GetEListType(nCom), 0), true);
                         }
                     }
                     else if (retEcstRD >= Ecst._COMErr)
@@ -402,13 +395,13 @@ namespace JALLEZA
         /// ライト実施可/不可
         /// </summary>
         /// <param name="nEqNo">機器NO</param>
-        /// <param name="sznCom">通信番号</param>
+        /// <param name="nCom">通信番号</param>
         /// <param name="szData">データ</param>
         /// <returns>
         /// true：実施可
         /// false：実施不可
         /// </returns>
-        private bool CheckWriteEnable(int nEqNo, ushort sznCom, string szData)
+        private bool CheckWriteEnable(int nEqNo, ushort nCom, string szData)
         {
             return true;
         }
@@ -428,28 +421,27 @@ namespace JALLEZA
             try
             {
                 // Command 7 is read as the probe for whether a unit answers.
-                ushort sznCom = 7;
+                ushort nCom = 7;
                 string chkArea;
                 string ret;
                 string key;
                 Ecst ecstRet;
-                string szWCom;
+                string szItem;
 
-                szWCom = _task.Com_Kmk[(int)(sznCom)];//043
+                szItem = _task.Com_Kmk[nCom];//043
 
                 if (nEqNo != 999)
                 {
                     chkArea = _task.GetEqAddr(nEqNo);
                     chkArea = chkArea.ToUpper();
                     // The key uses the unit's own number, so each unit keeps its own entry.
-                    key = Common.GetDicKey(nEqNo, sznCom);
+                    key = Common.GetDicKey(nEqNo, nCom);
                     try
                     {
-                        ret = _task.Sendcomm.ReadDT(chkArea, szWCom, 1);
+                        ret = _task.Sendcomm.ReadDT(chkArea, szItem, 1);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string err = ex.Message;
                         CommErrorShow();
                         return bRet;
                     }
@@ -482,14 +474,13 @@ namespace JALLEZA
 
                         chkArea = _task.GetEqAddr(eqNo);
                         chkArea = chkArea.ToUpper();
-                        key = Common.GetDicKey(eqNo, sznCom);
+                        key = Common.GetDicKey(eqNo, nCom);
                         try
                         {
-                            ret = _task.Sendcomm.ReadDT(chkArea, szWCom, 3);
+                            ret = _task.Sendcomm.ReadDT(chkArea, szItem, 3);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string err = ex.Message;
                             CommErrorShow();
                             // An exception on any unit stops the scan right away; units after it
                             // are not polled and keep their earlier DataConnect state.
@@ -517,8 +508,7 @@ namespace JALLEZA
             }
             catch (Exception e)
             {
-                string szErrMsg = e.Message;
-                System.Windows.Forms.MessageBox.Show(szErrMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                System.Windows.Forms.MessageBox.Show(e.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
 
             return bRet;

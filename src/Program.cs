@@ -27,11 +27,7 @@ namespace JALLEZA
                 if (p.Id != thisProcess.Id &&
                     String.Compare(ProgramPath(p), ProgramPath(thisProcess)) == 0)
                 {
-                    string strMsg;
-                    string strCaption;
-                    strMsg = Properties.Resources.msg013;
-                    strCaption = Properties.Resources.msg000;
-                    MessageBox.Show(strMsg, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Properties.Resources.msg013, Properties.Resources.msg000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }

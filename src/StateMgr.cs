@@ -28,17 +28,17 @@ namespace JALLEZA
             {
                 // Index i of the result is bit i, for example a state of 5 gives true at indexes 0
                 // and 2.
-                bool[] nList = new bool[16];
+                bool[] bList = new bool[16];
                 int state = _state;
                 for (int i = 0; i < 16; i++)
                 {
                     int chk = 1 << i;
                     if ((state & chk) != 0)
                     {
-                        nList[i] = true;
+                        bList[i] = true;
                     }
                 }
-                return nList;
+                return bList;
             }
         }
 

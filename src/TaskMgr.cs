@@ -353,7 +353,7 @@ namespace JALLEZA
             ushort nSetNo = ushort.Parse(szitem.Substring(1, 1), System.Globalization.NumberStyles.HexNumber);
             ushort nKmk = ushort.Parse(szitem.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
 
-            List<ComRWInf> _Inflst = new List<ComRWInf>();
+            List<ComRWInf> lstInf = new List<ComRWInf>();
             ComRWInf ComInf;
             ComInf = new ComRWInf();
 
@@ -383,8 +383,8 @@ namespace JALLEZA
                     ComInf.hundredsDigit = (ushort)(nSetNo - 1);
                     break;
             }
-            _Inflst.Add(ComInf);
-            return _Inflst;
+            lstInf.Add(ComInf);
+            return lstInf;
         }
         
         /// <summary>
@@ -403,7 +403,7 @@ namespace JALLEZA
             // position: "01" gives 1, "02" gives 2, "03" gives 3, "11" gives 4 and "12" gives 5. A
             // code that is not found gives (-1 + 2) / 2 = 0, which falls to the NG default.
             string szError = "0102031112";
-            string szLingHad = null;
+            string szReplyCode = null;
             string szErrCode = null;
 
             retSts = Ecst._OK;
@@ -412,22 +412,22 @@ namespace JALLEZA
                 case 0:
                     // Only the first character of the reply decides the result in this protocol.
                     // An empty reply counts as no response.
-                    szLingHad = API.Left(szRecv, 1);
-                    if (szLingHad == "" || szLingHad == API.ConvByteToString(27))
+                    szReplyCode = API.Left(szRecv, 1);
+                    if (szReplyCode == "" || szReplyCode == API.ConvByteToString(27))
                     {
                         retSts = Ecst._NonRespon;
                     }
-                    else if (szLingHad == API.ConvByteToString(6))
+                    else if (szReplyCode == API.ConvByteToString(6))
                     {
                         retSts = Ecst._OK;
                     }
-                    else if (szLingHad == API.ConvByteToString(21))
+                    else if (szReplyCode == API.ConvByteToString(21))
                     {
                         // The error digit is the third character of the reply. A reply shorter
                         // than three characters, or a non-digit there, throws here.
                         szErrCode = szRecv.Substring(2, 1);
-                        int hikisuu = Convert.ToInt16(szErrCode);
-                        switch (hikisuu)
+                        int nErrNo = Convert.ToInt16(szErrCode);
+                        switch (nErrNo)
                         {
                             case 1:
                                 retSts = Ecst._NonCmd;      // 未定義コマンド
@@ -469,9 +469,9 @@ namespace JALLEZA
                         // The function code is taken from characters 3 and 4 of the text reply. An
                         // echo of 03, 06 or 10 means success, and 83 or 86 carries an error code
                         // in characters 5 and 6 (a reply that ends before them gives NG).
-                        szLingHad = szRecv.Substring(3, 2);
+                        szReplyCode = szRecv.Substring(3, 2);
 
-                        switch (szLingHad)
+                        switch (szReplyCode)
                         {
                             case "":
                             case " ":
@@ -537,17 +537,15 @@ namespace JALLEZA
                         // (digits 2 and 3) and the error code is the third byte (digits 4 and 5).
                         // A character above 0xFF would give more than two digits and shift these
                         // offsets.
-                        string strTmp = "";
-                        char[] chartemp = szRecv.ToCharArray();
-                        foreach (char split in chartemp.ToList())
+                        string szHex = "";
+                        foreach (char ch in szRecv.ToCharArray().ToList())
                         {
-                            int nWord = Convert.ToInt32(split);
-                            strTmp += String.Format("{0:X2}", nWord);
+                            szHex += String.Format("{0:X2}", Convert.ToInt32(ch));
                         }
 
-                        szLingHad = strTmp.Substring(2, 2);
+                        szReplyCode = szHex.Substring(2, 2);
 
-                        switch (szLingHad)
+                        switch (szReplyCode)
                         {
                             case "":
                             case " ":
@@ -566,7 +564,7 @@ namespace JALLEZA
                             // Function codes 83, 86 and 90 are the error forms that carry an error
                             // byte.
                             case "90":
-                                szErrCode = strTmp.Substring(4, 2);
+                                szErrCode = szHex.Substring(4, 2);
                                 int nErrNo = (szError.IndexOf(szErrCode) + 2) / 2;
 
                                 switch (nErrNo)
@@ -612,14 +610,14 @@ namespace JALLEZA
         /// <summary>
         /// 項目番号から読込みタイプを取り出す
         /// </summary>
-        /// <param name="sznCom">項目番号</param>
+        /// <param name="nCom">項目番号</param>
         /// <returns>返却する</returns>
-        public EListType GetEListType(UInt16 sznCom)
+        public EListType GetEListType(UInt16 nCom)
         {
             // Only the item numbers listed here get their own read type. Every other item is read
             // as a single item.
             EListType retType = EListType._AllRD;
-            switch (sznCom)
+            switch (nCom)
             {
                 case 86:
                     retType = EListType._InputRD;       // 入力値割込読込み
@@ -655,9 +653,9 @@ namespace JALLEZA
         /// 項目リストを作成する
         /// </summary>
         /// <param name="type">タイプ</param>
-        /// <param name="sznCom">項目番号</param>
+        /// <param name="nCom">項目番号</param>
         /// <returns>作成する</returns>
-        public List<ComRWInf> GetItemList(EListType type, UInt16 sznCom=0)
+        public List<ComRWInf> GetItemList(EListType type, UInt16 nCom=0)
         {
             // The list type decides the items. A full, online or ReadCancel's reread covers items
             // 1 to 12 and a write-all covers items 1 to 6. Any protocol other than 0, 2 or 3, and
@@ -674,9 +672,7 @@ namespace JALLEZA
                 case EListType._AllRD:
                 case EListType._OnlineRD:
                 case EListType._INTRD:
-                    short iProtocol = OCK.Com.Protocol;
-
-                    switch (iProtocol)
+                    switch (OCK.Com.Protocol)
                     {
                         case 0:
                         case 2:
@@ -721,7 +717,7 @@ namespace JALLEZA
                     ComInf.hundredsDigit = 0;
                     // The caller's item number is used as it is and is not checked against the
                     // item table.
-                    ComInf.nCom = sznCom;
+                    ComInf.nCom = nCom;
                     lstItem.Add(ComInf);
                     break;
             }
@@ -899,8 +895,8 @@ namespace JALLEZA
         {
             // The values of every online item are reset to their table defaults and marked as
             // filled before the reread.
-            List<ComRWInf> _Infolist = GetItemList(EListType._OnlineRD);
-            foreach (ComRWInf info in _Infolist.ToList())
+            List<ComRWInf> lstInfo = GetItemList(EListType._OnlineRD);
+            foreach (ComRWInf info in lstInfo.ToList())
             {
                 for (int i = 0; i <= info.DataNo; i++)
                 {
@@ -930,15 +926,15 @@ namespace JALLEZA
         {
             string   strUnit = string.Empty;
             // Only items 6 and 8 get a unit. Every other item returns an empty string.
-            string kandenba = Properties.Resources.tani011;
+            string szUnitMs = Properties.Resources.tani011;
             // 項目条件分岐
             switch (nCom)
             {
                 case 6:     // 入力値
-                    strUnit = kandenba;
+                    strUnit = szUnitMs;
                     break;
                 case 8:     // SUBL1
-                    strUnit = kandenba;
+                    strUnit = szUnitMs;
                     break;
             }
             return strUnit;
@@ -982,7 +978,7 @@ namespace JALLEZA
             if (System.IO.File.Exists(@"DadrTHT.dat"))
             {
                 int i = 0;
-                string[] x;
+                string[] fields;
                 // Each line of the file fills one slot of the 13-entry item arrays. More than 13
                 // lines overflow them, and fewer leave empty keys, which makes the ItemCommon.Add
                 // below throw.
@@ -992,15 +988,15 @@ namespace JALLEZA
                 // テキィストファイル区切り文字
                 while (!MyReader.EndOfData)
                 {
-                    x = MyReader.ReadFields();
-                    Com_Mno[i] = x[0];
-                    Com_Kmk[i] = x[1];
-                    Com_Sbt[i] = API.ConvHexToInt(x[2]);
-                    Com_Tbt[i] = API.ConvHexToInt(x[3]);
-                    Com_Min[i] = Int16.Parse(x[4]);
-                    Com_Max[i] = Int16.Parse(x[5]);
-                    Com_Skc[i] = Int16.Parse(x[6]);
-                    Com_Wrn[i] = Int16.Parse(x[7]);
+                    fields = MyReader.ReadFields();
+                    Com_Mno[i] = fields[0];
+                    Com_Kmk[i] = fields[1];
+                    Com_Sbt[i] = API.ConvHexToInt(fields[2]);
+                    Com_Tbt[i] = API.ConvHexToInt(fields[3]);
+                    Com_Min[i] = Int16.Parse(fields[4]);
+                    Com_Max[i] = Int16.Parse(fields[5]);
+                    Com_Skc[i] = Int16.Parse(fields[6]);
+                    Com_Wrn[i] = Int16.Parse(fields[7]);
                     i++;
                 }
                 MyReader.Dispose();
@@ -1023,25 +1019,23 @@ namespace JALLEZA
 
             // This method must run only once. Add throws on keys that already exist.
             // OCK.Com.Protocol must already be 0, 2 or 3, or no keys are created.
-            List<ComRWInf> _Infolist = GetItemList(EListType._OnlineRD);
+            List<ComRWInf> lstInfo = GetItemList(EListType._OnlineRD);
 
             // Dictionary(DataRD)にRD(6000)項目の保存 
-            foreach (ComRWInf info in _Infolist.ToList())
+            foreach (ComRWInf info in lstInfo.ToList())
             {
-                short iProtocol = OCK.Com.Protocol;
-                
                 for (int j = 0; j <= info.DataNo; j++)
                 for (int nEq = 0; nEq < 96; nEq++)
                 {
-                    ushort ikey = (ushort)(info.nCom + j);
-                    string key = Common.GetDicKey(nEq, ikey);
+                    ushort nKmk = (ushort)(info.nCom + j);
+                    string key = Common.GetDicKey(nEq, nKmk);
                     // The item number is used directly as the index into the 13-entry tables, so
                     // items 1 to 12 fit.
-                    DataRD.Add(key, Com_Skc[ikey]);
-                    DataDefaut.Add(key, Com_Skc[ikey]);
-                    DataTemporary.Add(key, Com_Skc[ikey]);
-                    DataCopy.Add(key, Com_Skc[ikey]);
-                    DataRead.Add(key, Com_Skc[ikey]);
+                    DataRD.Add(key, Com_Skc[nKmk]);
+                    DataDefaut.Add(key, Com_Skc[nKmk]);
+                    DataTemporary.Add(key, Com_Skc[nKmk]);
+                    DataCopy.Add(key, Com_Skc[nKmk]);
+                    DataRead.Add(key, Com_Skc[nKmk]);
                     DataEmpty.Add(key, false);
                 }
             }
@@ -1124,10 +1118,8 @@ namespace JALLEZA
                 ComPortOpen = false;
                                                             
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string szMsg = ex.Message;
-
                 // Only the Visual Basic runtime error 8012 is handled. It opens and closes the
                 // port once, and any other exception is ignored.
                 if (Microsoft.VisualBasic.Information.Err().Number == 8012)
@@ -1171,7 +1163,7 @@ namespace JALLEZA
                         OCK.Protcol.Bytenum = "02";
                         break;
 
-                    // 1:N MODBUS-RTU
+                    // 1:N MODBUS-ASCII
                     case 2:
                         // The MODBUS codes are hex text, while the other protocols use single
                         // characters.
@@ -1182,7 +1174,7 @@ namespace JALLEZA
                         OCK.Protcol.Bytenum = "";
                         break;
 
-                    // 1:N MODBUS-ASCII
+                    // 1:N MODBUS-RTU
                     case 3:
                         OCK.Protcol.SubCode = "";
                         OCK.Protcol.ReadCode = "03";
@@ -1220,7 +1212,7 @@ namespace JALLEZA
 
             // Bits 8 to 12 of the item attribute give its class. Class 0 with bit 13 set is a time
             // item. For example, 125 shows as "02:05", and a negative value shows as "----".
-            long nBunrui = RollRight((long)Com_Sbt[nCom] & 0x1F00, 8);
+            long nBunrui = RollRight(Com_Sbt[nCom] & 0x1F00, 8);
             if (nBunrui == 0 && (Com_Sbt[nCom] & 0x2000) == 0x2000)
             {
                 // 時間表示
@@ -1251,28 +1243,28 @@ namespace JALLEZA
         /// <returns>返却する</returns>
         public string MakeDigit(Int16 sValue, Int16 sDigit)
         {
-            string str = string.Empty; ;
+            string str = string.Empty;
 
             //データ設定
-            double nSuset = sValue / Math.Pow(10, sDigit);
+            double dValue = sValue / Math.Pow(10, sDigit);
 
             switch (sDigit)
             {
                 //桁数文字列
                 case 0:
-                    str = String.Format("{0:F0}", nSuset);
+                    str = String.Format("{0:F0}", dValue);
                     break;
                 case 1:
-                    str = String.Format("{0:F1}", nSuset);
+                    str = String.Format("{0:F1}", dValue);
                     break;
                 case 2:
-                    str = String.Format("{0:F2}", nSuset);
+                    str = String.Format("{0:F2}", dValue);
                     break;
                 case 3:
-                    str = String.Format("{0:F3}", nSuset);
+                    str = String.Format("{0:F3}", dValue);
                     break;
                 case 4:
-                    str = String.Format("{0:F4}", nSuset);
+                    str = String.Format("{0:F4}", dValue);
                     break;
             }
 
@@ -1291,7 +1283,7 @@ namespace JALLEZA
             Int16 sDigNum = 0;
 
             // 小数点情報の取得
-            long nSyosu = RollRight(((long)Com_Sbt[nCom] & 0x07), 0);
+            long nSyosu = RollRight((Com_Sbt[nCom] & 0x07), 0);
 
             switch (nSyosu)
             {
@@ -1432,7 +1424,6 @@ namespace JALLEZA
 
             // 小数点位置設定の取得
             float fMax = 0, fMin = 0;
-            string str = string.Empty; ;
             // Bits 3 to 7 of the attribute give the range class. Only class 0 takes its limits
             // from the item table, and every other class returns a 0 to 0 range.
             long nBunrui = RollRight((Com_Sbt[nCom] & 0xF8), 3);
@@ -1472,14 +1463,14 @@ namespace JALLEZA
                 if (f == null) return;
 
                 // Print Screen押下時に最前面に表示しているFormを画像とする
-                bool _bForwardExists = f.TopMost;
+                bool bPrevTopMost = f.TopMost;
                 f.TopMost = true;
                 f.Refresh();
                 // The short pauses give the repaint and the window capture time to finish before
                 // the clipboard is read.
                 System.Threading.Thread.Sleep(40);
                 SendKeys.SendWait("%{PRTSC}");
-                f.TopMost = _bForwardExists;
+                f.TopMost = bPrevTopMost;
 
                 System.Threading.Thread.Sleep(100);
                 //印刷イメージ取得
@@ -1530,7 +1521,7 @@ namespace JALLEZA
                         printDlg.AllowSelection = false;
                         // The dialog is limited to one page, matching the single screenshot.
                         printDlg.PrinterSettings.MinimumPage = 1;
-                        printDlg.PrinterSettings.MaximumPage = 1;
+                        printDlg.PrinterSettings.MaximumPage = MAX_PAGE_COUNT;
                         printDlg.PrinterSettings.FromPage = 1;
                         printDlg.PrinterSettings.ToPage = 1;
                         printDlg.UseEXDialog = true;
@@ -1587,8 +1578,7 @@ namespace JALLEZA
             }
             catch (Exception ex)
             {
-                string szMsg = ex.Message;
-                MessageBox.Show(szMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -1663,8 +1653,7 @@ namespace JALLEZA
             }
             catch (Exception ex)
             {
-                string szMsg = ex.Message;
-                MessageBox.Show(szMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 

@@ -154,7 +154,7 @@ namespace JALLEZA
                     //　スレッド停止ループ
                     if (_bAbort) { break; }
                     // コマンドから通信番号を取得
-                    ushort sznCom = lstComs[i].nCom;
+                    ushort nCom = lstComs[i].nCom;
                     //2014/12/18 データ数の追加
                     int nDataNo = lstComs[i].DataNo;
                     //2014/12/18 アスキー変換用の値を追加
@@ -162,7 +162,7 @@ namespace JALLEZA
 
                     // Errors from a single item do not stop the loop; OneItemRead records them in
                     // ComunicationError and ReadError, and they are reported once after the loop.
-                    _task.Sendcomm.OneItemRead(nEqNo, sznCom, hundredsDigit, nDataNo);
+                    _task.Sendcomm.OneItemRead(nEqNo, nCom, hundredsDigit, nDataNo);
                     //　予定時間待つ
                     Thread.Sleep(50);
                     // DoEvents pumps messages on this thread so the progress window, which was
@@ -171,7 +171,7 @@ namespace JALLEZA
                     // Progress is the share of items finished, for example item 3 of 12 gives 3 /
                     // 12 * 100 = 25.0. An empty list skips the loop, so no division by zero
                     // happens.
-                    _dProgressValue = (double)(i + 1) / (double)(lstComs.Count) * 100.0;
+                    _dProgressValue = (double)(i + 1) / lstComs.Count * 100.0;
                     formLoading.ProgressValue = _dProgressValue;
                     formLoading.lblpercent.Text = (int)(_dProgressValue) + "% " + Properties.Resources.msg0181 + "...";
                     _task._dProgressValue = _dProgressValue;
@@ -210,8 +210,7 @@ namespace JALLEZA
         {
             if (OnComplete != null)
             {
-                EventArgs e = new EventArgs();
-                OnComplete(this, e);
+                OnComplete(this, new EventArgs());
             }
         }
 

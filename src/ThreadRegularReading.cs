@@ -88,8 +88,7 @@ namespace JALLEZA
             }
             catch (Exception e)
             {
-                String exp = e.Message;
-                MessageBox.Show(exp, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(e.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
 
         }
@@ -99,7 +98,7 @@ namespace JALLEZA
             try
             {
                 string strIF = _task.GetEqAddr(nEqNo);    //指令先ｱﾄﾞﾚｽの文字列設定
-                string strAdr;
+                string strDataNo;
                 strIF = strIF.ToUpper();
                 string strRread = string.Empty;
 
@@ -109,12 +108,12 @@ namespace JALLEZA
                 //------ DT読み出し -----
                 strRread = string.Empty;
 
-                string HighAddress   = _task.Com_Kmk[nCom];
+                string strItem   = _task.Com_Kmk[nCom];
 
                 int nD100Val = 0;
-                // nD100Val is always 0 here, so the address string is "0001" and only the
+                // nD100Val is always 0 here, so the data count is "0001" and only the
                 // single-value branch below runs.
-                strAdr = string.Format("{0:x4}", nD100Val + 1);   //16進数化した文字列変換
+                strDataNo = string.Format("{0:x4}", nD100Val + 1);   //16進数化した文字列変換
                 short nRetry ;
                 try
                 {
@@ -136,11 +135,10 @@ namespace JALLEZA
                             nRetry = 2;
                         }
                     }
-                    strRread = _task.Sendcomm.ReadDT(strIF, HighAddress, strAdr, nRetry);       //KM4に対するデータ読出し
+                    strRread = _task.Sendcomm.ReadDT(strIF, strItem, strDataNo, nRetry);       //KM4に対するデータ読出し
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    String exp = e.Message;
                     // On a send failure nothing is stored and DataConnect keeps its previous
                     // value.
                     _task.Sendcomm.CommErrorShow();
@@ -162,8 +160,8 @@ namespace JALLEZA
                             short nData =(short)API.ConvHexToInt(_task.THTCom.GetNData(strRread, nNo + 1));
                             
 
-                            ushort nn = (ushort)((nCom ) + nNo);
-                            string strDicKey = Common.GetDicKey(nEqNo, nn);
+                            ushort nOffsetCom = (ushort)((nCom ) + nNo);
+                            string strDicKey = Common.GetDicKey(nEqNo, nOffsetCom);
                             _task.DataRD[strDicKey] = nData;      //データ保持
                             
                             _task.DataEmpty[strDicKey] = false;
@@ -176,8 +174,8 @@ namespace JALLEZA
                         for(ushort nNo = 0; nNo < nD100Val; nNo++)
                         {
                             short sData = (short)API.ConvHexToInt(_task.THTCom.GetNData(strRread, nNo + 1));   //0000
-                            ushort nn = (ushort)((nCom) + nNo);
-                            string strDicKey = Common.GetDicKey(nEqNo, nn);
+                            ushort nOffsetCom = (ushort)((nCom) + nNo);
+                            string strDicKey = Common.GetDicKey(nEqNo, nOffsetCom);
                             _task.DataRD[strDicKey] = sData;
                             _task.DataEmpty[strDicKey] = false;
                         }
@@ -199,20 +197,19 @@ namespace JALLEZA
                     if (_nReadIndex == 0)
                     {
                         //通信項目は要求でない項目もあるがOKiKM6だと異常発生するのでこのままとする。
-                        _nReadIndex = (short)6;
+                        _nReadIndex = 6;
 
                         //GetNDataFunctionのなかにmaxWordLengthあるので要素数は0~156となる(データの量は最大100通信項目で通信ﾃｰﾌﾞﾙの先頭10は使わないから)
                         for (ushort nNo = 0;nNo <= 6; nNo++)    
                         {
-                            ushort nn = (ushort)((nCom ) + nNo);
-                            string strDicKey = Common.GetDicKey(nEqNo, nn);
+                            ushort nOffsetCom = (ushort)((nCom ) + nNo);
+                            string strDicKey = Common.GetDicKey(nEqNo, nOffsetCom);
                             _task.DataEmpty[strDicKey] = true;
                         }
                     }
                     else
                     {
-                        ushort nn = (ushort)((nCom));
-                        string strDicKey = Common.GetDicKey(nEqNo, nn);
+                        string strDicKey = Common.GetDicKey(nEqNo, nCom);
                         _task.DataEmpty[strDicKey] = true;
                     }
                 }
@@ -220,8 +217,7 @@ namespace JALLEZA
             }
             catch (Exception e)
             {
-                String exp = e.Message;
-                MessageBox.Show(exp, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(e.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -244,7 +240,7 @@ namespace JALLEZA
             string strText = string.Empty;
 
             // 通信値→単位付き数値表示
-            double dReadVal = (double)((double)sValue / Math.Pow(10, (double)sDigit));
+            double dReadVal = sValue / Math.Pow(10, sDigit);
             switch (sDigit)
             {
                 case 0:

@@ -153,7 +153,7 @@ namespace JALLEZA
                     if (_bAbort) { break; }
 
                     // コマンドから通信番号を取得
-                    ushort sznCom = lstComs[i].nCom;
+                    ushort nCom = lstComs[i].nCom;
                     ////2014/12/18 アスキー変換用の値を追加
                     int hundredsDigit = lstComs[i].hundredsDigit;
                     //2014/12/18 データ数の追加
@@ -161,7 +161,7 @@ namespace JALLEZA
 
                     szData = "";
 
-                    //　DataRD((int)eqNo, sznCom)をLOADする
+                    //　DataRD((int)eqNo, nCom)をLOADする
                     //2014/12/18 item数を追加
                     if (nDataNo == 0)
                     {
@@ -169,7 +169,7 @@ namespace JALLEZA
                         // 16 become "FFFF0010". A count of 0 still sends one word.
                         for (ushort x = 0; x <= nDataNo; x++)
                         {
-                            dicKey = Common.GetDicKey(nEqNo, (ushort)(sznCom + x));
+                            dicKey = Common.GetDicKey(nEqNo, (ushort)(nCom + x));
                             shData = _task.DataRD[dicKey];
                             // Left-padding to four digits keeps each word the same width even when
                             // the hex text is shorter.
@@ -180,7 +180,7 @@ namespace JALLEZA
                     {
                         for (ushort x = 0; x < nDataNo; x++)
                         {
-                            dicKey = Common.GetDicKey(nEqNo, (ushort)(sznCom + x));
+                            dicKey = Common.GetDicKey(nEqNo, (ushort)(nCom + x));
                             shData = _task.DataRD[dicKey];
                             szData += API.Right(("0000" + API.ConvShortToHex(shData)), 4);
                         }
@@ -188,7 +188,7 @@ namespace JALLEZA
 
                     // The check read after each write is turned off here, so DataRD keeps the
                     // values that were sent.
-                    Ecst ecstRet = _task.Sendcomm.OneItemWrite(nEqNo, sznCom,nDataNo, szData, false);
+                    Ecst ecstRet = _task.Sendcomm.OneItemWrite(nEqNo, nCom,nDataNo, szData, false);
                     // The first failed item sets Download_WriteError, and the loop still carries
                     // on with the remaining items.
                     if (_task.Download_WriteError == false && ecstRet != Ecst._OK)
@@ -198,7 +198,7 @@ namespace JALLEZA
                     //　予定時間待つ
                     Thread.Sleep(300);
                     System.Windows.Forms.Application.DoEvents();
-                    _dProgressValue = (double)(i + 1) / (double)(lstComs.Count) * 100.0;
+                    _dProgressValue = (double)(i + 1) / lstComs.Count * 100.0;
                     formLoading.ProgressValue = _dProgressValue;
                     formLoading.lblpercent.Text = (int)(_dProgressValue) + "% " + Properties.Resources.msg0181 + "...";
                 }
@@ -249,8 +249,7 @@ namespace JALLEZA
         {
             if (OnComplete != null)
             {
-                EventArgs e = new EventArgs();
-                OnComplete(this, e);
+                OnComplete(this, new EventArgs());
 
                 //2014/12/18 添え字をintに修正
                 int nDataNo;
@@ -267,7 +266,7 @@ namespace JALLEZA
                         for (int i = 0; i < lstComs.Count; i++)
                         {
                             //　コマンドから通信番号を取得
-                            ushort sznCom = lstComs[i].nCom;
+                            ushort nCom = lstComs[i].nCom;
                             //　2014/12/18 データ数の追加
                             nDataNo = lstComs[i].DataNo;
 
@@ -275,7 +274,7 @@ namespace JALLEZA
                             {
                                 for (ushort wnDataNo = 0; wnDataNo <= nDataNo; wnDataNo++)
                                 {
-                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(sznCom + wnDataNo));
+                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(nCom + wnDataNo));
                                     _task.DataRD[dicKey] = _task.DataTemporary[dicKey];
                                 }
                             }
@@ -283,7 +282,7 @@ namespace JALLEZA
                             {
                                 for (ushort wnDataNo = 0; wnDataNo < nDataNo; wnDataNo++)
                                 {
-                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(sznCom + wnDataNo));
+                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(nCom + wnDataNo));
                                     _task.DataRD[dicKey] = _task.DataTemporary[dicKey];
                                 }
                             }
@@ -312,14 +311,14 @@ namespace JALLEZA
                         for (int i = 0; i < lstComs.Count; i++)
                         {
                             //　コマンドから通信番号を取得
-                            ushort sznCom = lstComs[i].nCom;
+                            ushort nCom = lstComs[i].nCom;
                             //　2014/12/18 データ数の追加
                             nDataNo = lstComs[i].DataNo;
                             if (nDataNo == 0)
                             {
                                 for (ushort wnDataNo = 0; wnDataNo <= nDataNo; wnDataNo++)
                                 {
-                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(sznCom + wnDataNo));
+                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(nCom + wnDataNo));
                                     _task.DataRD[dicKey] = _task.DataTemporary[dicKey];
                                 }
                             }
@@ -327,7 +326,7 @@ namespace JALLEZA
                             {
                                 for (ushort wnDataNo = 0; wnDataNo < nDataNo; wnDataNo++)
                                 {
-                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(sznCom + wnDataNo));
+                                    string dicKey = Common.GetDicKey(_nWriteEqNo, (ushort)(nCom + wnDataNo));
                                     _task.DataRD[dicKey] = _task.DataTemporary[dicKey];
                                 }
                             }

@@ -160,8 +160,7 @@ namespace JALLEZA
                 if (_bLogErrorFlag == false)
                 {
                     _bLogErrorFlag = true;
-                    string szErrMsg = ex.Message;
-                    MessageBox.Show(szErrMsg);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
