@@ -29,8 +29,7 @@ public partial class formOpening : Form
 		// Input is a percentage scaled onto the 0-1000 bar, truncated rather than rounded: 42.57
 		// gives 425. Anything below 0 or above 100 makes the progress bar throw.
 		double dTmp = value * 10;
-		int iVal = (int)dTmp;
-		progressBar1.Value = iVal;
+		progressBar1.Value = (int)dTmp;
 		progressBar1.Refresh();
 	}
     }
@@ -87,8 +86,7 @@ public partial class formOpening : Form
         }
         catch (Exception err)
         {
-            String foo = err.Message;
-            MessageBox.Show(foo, System.Reflection.MethodBase.GetCurrentMethod().Name);
+            MessageBox.Show(err.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
         }
     }
 
@@ -98,11 +96,11 @@ public partial class formOpening : Form
         // the task side ends the program and this form stays open.
         if (!(_bEndFlag))
         {
-            DialogResult bResult;
+            DialogResult result;
             string msg = Properties.Resources.msg001;
             string caption = Properties.Resources.msg002;
-            bResult = MessageBox.Show(msg, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (bResult == DialogResult.Yes)
+            result = MessageBox.Show(msg, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (result == DialogResult.Yes)
             {
                 _task.ForceEnd = true;
             }

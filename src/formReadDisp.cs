@@ -120,8 +120,7 @@ namespace JALLEZA
         {
             set
             {
-                int nValue = (int)Math.Max(0.0, Math.Min(100.0, value));
-                prgProgress.Value = nValue;
+                prgProgress.Value = (int)Math.Max(0.0, Math.Min(100.0, value));
             }
         }
 

@@ -194,8 +194,7 @@ namespace JALLEZA
         private void cmdOk_Click(object sender, EventArgs e)
         {
             long lValue;
-            string str = txtValue.Text.Trim();
-            if (!long.TryParse(str, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out lValue))
+            if (!long.TryParse(txtValue.Text.Trim(), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out lValue))
             {
                 MessageBox.Show(Properties.Resources.msg019, Properties.Resources.msg000,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);

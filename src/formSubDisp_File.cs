@@ -109,7 +109,6 @@ namespace JALLEZA
             string strDicKeySource;
             string strDicKeyTarget;
             ushort nCom;
-            ushort hundredsDigit;
             int nNum;
 
             //ファイル内容以外では、選択chの通信項目(集約)しかアクセスしないため、この方式とした。
@@ -118,7 +117,6 @@ namespace JALLEZA
             for (int i = 0; i < myComRWInfList.Count; i++)
             {
                 nCom = myComRWInfList[i].nCom;              //先頭の番地
-                hundredsDigit = myComRWInfList[i].hundredsDigit; 
                 nNum = myComRWInfList[i].DataNo;
                 
                 //１番地に1DATA、１番地に複数DATA(ワンワードデータ)で場合分け、ISで後ろのものが従になって欲しいので分けました。

@@ -72,9 +72,9 @@ namespace JALLEZA
             int i = 0;
             string[] coms = System.IO.Ports.SerialPort.GetPortNames();
 
-            foreach (string a in coms.ToList<string>())
+            foreach (string port in coms.ToList<string>())
             {
-                if (cmbPort.Text == a)
+                if (cmbPort.Text == port)
                 {
                     i = 1;
                     break;
@@ -103,7 +103,7 @@ namespace JALLEZA
                         );
             this.Enabled = false;
 
-            Int16 No = Convert.ToInt16(_task.OCK.Com.Kiki);
+            Int16 eqNo = Convert.ToInt16(_task.OCK.Com.Kiki);
             string value = null;
             i = 0;
 
@@ -122,7 +122,7 @@ namespace JALLEZA
                     value = "0002";
                     break;
             }
-            Ecst stat = _task.Sendcomm.OneItemWrite(No, 1, 0, value, true);
+            Ecst stat = _task.Sendcomm.OneItemWrite(eqNo, 1, 0, value, true);
             if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = Color.LightGreen;
@@ -139,9 +139,9 @@ namespace JALLEZA
             #endregion
 
             #region 機器番号
-            value = "0000" + API.ConvShortToHex((Int16)Convert.ToInt16(lblKiki.Text));
+            value = "0000" + API.ConvShortToHex(Convert.ToInt16(lblKiki.Text));
             value = API.Right(value, 4);
-            stat = _task.Sendcomm.OneItemWrite(No, 2, 0, value, true);
+            stat = _task.Sendcomm.OneItemWrite(eqNo, 2, 0, value, true);
             if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = SystemColors.ButtonFace;
@@ -170,7 +170,7 @@ namespace JALLEZA
                     value = "0002";
                     break;
             }
-            stat = _task.Sendcomm.OneItemWrite(No, 3, 0, value, true);
+            stat = _task.Sendcomm.OneItemWrite(eqNo, 3, 0, value, true);
             if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = Color.LightGreen;
@@ -208,7 +208,7 @@ namespace JALLEZA
                     value = "0005";
                     break;
             }
-            stat = _task.Sendcomm.OneItemWrite(No, 4, 0, value, true);
+            stat = _task.Sendcomm.OneItemWrite(eqNo, 4, 0, value, true);
             if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = SystemColors.ButtonFace;
@@ -234,7 +234,7 @@ namespace JALLEZA
                     value = "0002";
                     break;
             }
-            stat = _task.Sendcomm.OneItemWrite(No, 5, 0, value, true);
+            stat = _task.Sendcomm.OneItemWrite(eqNo, 5, 0, value, true);
             if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = Color.LightGreen;
@@ -251,9 +251,9 @@ namespace JALLEZA
             #endregion
 
             #region 送信待ち
-            value = "0000" + API.ConvShortToHex((Int16)Convert.ToInt16(lblSendwait.Text));
+            value = "0000" + API.ConvShortToHex(Convert.ToInt16(lblSendwait.Text));
             value = API.Right(value, 4);
-            stat = _task.Sendcomm.OneItemWrite(No, 6, 0, value, true);
+            stat = _task.Sendcomm.OneItemWrite(eqNo, 6, 0, value, true);
             if (stat == Ecst._OK)
             {
                 stsLamp.BackColor = SystemColors.ButtonFace;
@@ -298,16 +298,16 @@ namespace JALLEZA
             switch (cmbProtocol.Text)
             {
                 case "Shinko":
-                    _task.OCK.Com.Protocol = (Int16)0;
+                    _task.OCK.Com.Protocol = 0;
                     break;
                 case "Modbus ASCII":
-                    _task.OCK.Com.Protocol = (Int16)2;
+                    _task.OCK.Com.Protocol = 2;
                     break;
                 case "Modbus RTU":
-                    _task.OCK.Com.Protocol = (Int16)3;
+                    _task.OCK.Com.Protocol = 3;
                     break;
                 default:
-                    _task.OCK.Com.Protocol = (Int16)0;
+                    _task.OCK.Com.Protocol = 0;
                     break;
             }
 
@@ -379,9 +379,9 @@ namespace JALLEZA
             int i = 0;
             string[] coms = System.IO.Ports.SerialPort.GetPortNames();
 
-            foreach (string a in coms.ToList<string>())
+            foreach (string port in coms.ToList<string>())
             {
-                if (_task.OCK.Com.Port == a)
+                if (_task.OCK.Com.Port == port)
                 {
                     i = 1;
                     break;
@@ -554,7 +554,7 @@ namespace JALLEZA
                                     if (_task.Sendcomm.ConnectChk(i))
                                     {
                                         kiki = i;
-                                        _task.OCK.Com.Kiki = _task.OCK.Com.Kiki = kiki.ToString();
+                                        _task.OCK.Com.Kiki = kiki.ToString();
                                         _task.Sendcomm.OneItemRead(kiki, 6, 0, 0);
                                         string key = Common.GetDicKey(kiki, 6);
                                         lblSendwait.Text = _task.DataRD[key].ToString();
@@ -716,10 +716,10 @@ namespace JALLEZA
             InitControl();
         }
 
-        internal static void initialProc(TaskMgr _task)
+        internal static void initialProc(TaskMgr task)
         {
 
-            _task.THTCom = new ShinkoComm_V203.STDComm();
+            task.THTCom = new ShinkoComm_V203.STDComm();
 
             string[] paths = new string[]{
             System.IO.Path.Combine(Application.StartupPath, "Logging"),
@@ -732,78 +732,78 @@ namespace JALLEZA
                     System.IO.Directory.CreateDirectory(path);
                 }
             }
-            _task.LoggingDir = paths[0];
-            _task.SetDataDir = paths[1];
+            task.LoggingDir = paths[0];
+            task.SetDataDir = paths[1];
 
             //プロトコル
-            switch (_task.SystemXML.Paramater.CommProtocol)
+            switch (task.SystemXML.Paramater.CommProtocol)
             {
                 case "Shinko":
-                    _task.OCK.Com.Protocol = (Int16)0;
+                    task.OCK.Com.Protocol = 0;
                     break;
                 case "Modbus ASCII":
-                    _task.OCK.Com.Protocol = (Int16)2;
+                    task.OCK.Com.Protocol = 2;
                     break;
                 case "Modbus RTU":
-                    _task.OCK.Com.Protocol = (Int16)3;
+                    task.OCK.Com.Protocol = 3;
                     break;
                 default:
-                    _task.OCK.Com.Protocol = (Int16)3;
+                    task.OCK.Com.Protocol = 3;
                     break;
             }
-            _task.OCK.Com.Port = _task.SystemXML.Paramater.CommPort;
-            _task.OCK.Com.Speed = _task.SystemXML.Paramater.CommSpeed;
+            task.OCK.Com.Port = task.SystemXML.Paramater.CommPort;
+            task.OCK.Com.Speed = task.SystemXML.Paramater.CommSpeed;
 
-            switch (_task.SystemXML.Paramater.CommDatabitParity)
+            switch (task.SystemXML.Paramater.CommDatabitParity)
             {
                 case "8 none":
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.None;
-                    _task.OCK.Com.Databit = "8";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.None;
+                    task.OCK.Com.Databit = "8";
                     break;
                 case "7 none":
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.None;
-                    _task.OCK.Com.Databit = "7";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.None;
+                    task.OCK.Com.Databit = "7";
                     break;
                 case "8 even":
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.Even;
-                    _task.OCK.Com.Databit = "8";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.Even;
+                    task.OCK.Com.Databit = "8";
                     break;
                 case "7 even":
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.Even;
-                    _task.OCK.Com.Databit = "7";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.Even;
+                    task.OCK.Com.Databit = "7";
                     break;
                 case "8 odd":
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.Odd;
-                    _task.OCK.Com.Databit = "8";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.Odd;
+                    task.OCK.Com.Databit = "8";
                     break;
                 case "7 odd":
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.Odd;
-                    _task.OCK.Com.Databit = "7";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.Odd;
+                    task.OCK.Com.Databit = "7";
                     break;
                 default:
-                    _task.OCK.Com.Parity = System.IO.Ports.Parity.Odd;
-                    _task.OCK.Com.Databit = "8";
+                    task.OCK.Com.Parity = System.IO.Ports.Parity.Odd;
+                    task.OCK.Com.Databit = "8";
                     break;
             }
-            if (_task.SystemXML.Paramater.CommStop == "1 bit")
+            if (task.SystemXML.Paramater.CommStop == "1 bit")
             {
-                _task.OCK.Com.Stopbit = System.IO.Ports.StopBits.One;
+                task.OCK.Com.Stopbit = System.IO.Ports.StopBits.One;
             }
             else
             {
-                _task.OCK.Com.Stopbit = System.IO.Ports.StopBits.Two;
+                task.OCK.Com.Stopbit = System.IO.Ports.StopBits.Two;
             }
-            _task.OCK.Com.TimeOut = Convert.ToInt16(_task.SystemXML.Paramater.CommTimeout);
-            _task.OCK.Com.Sendwait = 0;
-            _task.OCK.Sendwait = _task.SystemXML.Paramater.CommSendwait;
-            _task.OCK.Com.Kiki = _task.SystemXML.Paramater.CommKiki;
-            _task.Protocol_Update();
+            task.OCK.Com.TimeOut = Convert.ToInt16(task.SystemXML.Paramater.CommTimeout);
+            task.OCK.Com.Sendwait = 0;
+            task.OCK.Sendwait = task.SystemXML.Paramater.CommSendwait;
+            task.OCK.Com.Kiki = task.SystemXML.Paramater.CommKiki;
+            task.Protocol_Update();
 
-            if (_task.ItemCommon == null) _task.CreateDictionary();
+            if (task.ItemCommon == null) task.CreateDictionary();
 
-            _task.MonitorVer = Common.GetAssemblyVersion();
+            task.MonitorVer = Common.GetAssemblyVersion();
 
-            _task.Live = true;
+            task.Live = true;
             Application.DoEvents();
             System.Threading.Thread.Sleep(100);
 
@@ -865,8 +865,8 @@ namespace JALLEZA
 
         private void Label_Click(object sender, EventArgs e)
         {
-            UInt16 btnNo;
-            string devName = string.Empty;
+            UInt16 lblNo;
+            string key = string.Empty;
             int EqNo = 0;
 
             var label = sender as Label;
@@ -875,7 +875,7 @@ namespace JALLEZA
                 return;
             }
 
-            btnNo = (UInt16)lstLables.IndexOf(label);
+            lblNo = (UInt16)lstLables.IndexOf(label);
 
             //	ダイアログ
             formSettingDisp form = new formSettingDisp(_task);
@@ -884,11 +884,11 @@ namespace JALLEZA
 
             form.EqNo = EqNo;
 
-            form.nCom = btnNo;
+            form.nCom = lblNo;
 
-            devName = Common.GetDicKey(EqNo, btnNo);
+            key = Common.GetDicKey(EqNo, lblNo);
 
-            form.CurrentValue = Convert.ToInt16(lstLables[btnNo].Text);
+            form.CurrentValue = Convert.ToInt16(lstLables[lblNo].Text);
 
             DialogResult ret = form.ShowDialog(this);
             form.Dispose();
@@ -898,8 +898,8 @@ namespace JALLEZA
                 return;
             }
 
-            _task.DataRD[devName] = form.SettingValue;
-            lstLables[btnNo].Text = string.Format("{0}", _task.DataRD[devName]);
+            _task.DataRD[key] = form.SettingValue;
+            lstLables[lblNo].Text = string.Format("{0}", _task.DataRD[key]);
 
             _task.SubDispUpdateReq = true;
         }
@@ -946,27 +946,27 @@ namespace JALLEZA
 
                 Int16 eqNo = Convert.ToInt16(_task.OCK.Com.Kiki);
 
-                var listBox = sender as ComboBox;
-                if (listBox == null)
+                var comboBox = sender as ComboBox;
+                if (comboBox == null)
                 {
                     return;
                 }
 
-                ptNo = (UInt16)lstComboBoxs.IndexOf(listBox);
+                ptNo = (UInt16)lstComboBoxs.IndexOf(comboBox);
                 key = Common.GetDicKey(eqNo, ptNo);
 
                 Int16 iKind = _task.DataRD[key];
 
                 if (ptNo == 5)
                 {
-                    if (iKind == listBox.SelectedIndex + 1)
+                    if (iKind == comboBox.SelectedIndex + 1)
                     {
                         return;
                     }
                 }
                 else
                 {
-                    if (iKind == listBox.SelectedIndex)
+                    if (iKind == comboBox.SelectedIndex)
                     {
                         return;
                     }
@@ -974,17 +974,17 @@ namespace JALLEZA
 
                 if (ptNo == 1)
                 {
-                    value = API.Right("0000" + API.ConvShortToHex((Int16)listBox.SelectedIndex), 4);
+                    value = API.Right("0000" + API.ConvShortToHex((Int16)comboBox.SelectedIndex), 4);
                     _task.Sendcomm.OneItemWrite(eqNo, ptNo, 0, value, true);
 
                     _task.SubDispUpdateReq = true;
 
-                    if (listBox.SelectedIndex == 0)
+                    if (comboBox.SelectedIndex == 0)
                     {
                         if (_task.DataRD[Common.GetDicKey(eqNo, 2)] > 30)
                         {
-                            _task.DataRD[Common.GetDicKey(eqNo, 2)] = (Int16)30;
-                            value = API.Right("0000" + API.ConvShortToHex((Int16)30), 4);
+                            _task.DataRD[Common.GetDicKey(eqNo, 2)] = 30;
+                            value = API.Right("0000" + API.ConvShortToHex(30), 4);
                             _task.Sendcomm.OneItemWrite(eqNo, 2, 0, value, true);
 
                             string s;
@@ -998,8 +998,8 @@ namespace JALLEZA
                     {
                         if (_task.DataRD[Common.GetDicKey(eqNo, 2)] < 1)
                         {
-                            _task.DataRD[Common.GetDicKey(eqNo, 2)] = (Int16)1;
-                            value = API.Right("0000" + API.ConvShortToHex((Int16)1), 4);
+                            _task.DataRD[Common.GetDicKey(eqNo, 2)] = 1;
+                            value = API.Right("0000" + API.ConvShortToHex(1), 4);
                             _task.Sendcomm.OneItemWrite(eqNo, 2, 0, value, true);
 
                             string s;
@@ -1012,14 +1012,14 @@ namespace JALLEZA
                 }
                 else if (ptNo == 5)
                 {
-                    value = API.Right("0000" + API.ConvShortToHex((Int16)(listBox.SelectedIndex + 1)), 4);
+                    value = API.Right("0000" + API.ConvShortToHex((Int16)(comboBox.SelectedIndex + 1)), 4);
                     _task.Sendcomm.OneItemWrite(eqNo, ptNo, 0, value, true);
 
                     _task.SubDispUpdateReq = true;
                 }
                 else
                 {
-                    value = API.Right("0000" + API.ConvShortToHex((Int16)listBox.SelectedIndex), 4);
+                    value = API.Right("0000" + API.ConvShortToHex((Int16)comboBox.SelectedIndex), 4);
                     _task.Sendcomm.OneItemWrite(eqNo, ptNo, 0, value, true);
 
                     _task.SubDispUpdateReq = true;
@@ -1029,31 +1029,30 @@ namespace JALLEZA
             }
             catch (Exception ex)
             {
-                string sMsg = ex.Message;
-                System.Windows.Forms.MessageBox.Show(sMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                System.Windows.Forms.MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
         private void lstComboBoxs_MouseMove(object sender, MouseEventArgs e)
         {
-            var listBox = sender as ComboBox;
-            if (listBox == null)
+            var comboBox = sender as ComboBox;
+            if (comboBox == null)
             {
                 return;
             }
 
-            listBox.Font = new Font(listBox.Font.Name, listBox.Font.Size, FontStyle.Bold);
+            comboBox.Font = new Font(comboBox.Font.Name, comboBox.Font.Size, FontStyle.Bold);
         }
 
         private void lstComboBoxs_MouseLeave(object sender, EventArgs e)
         {
-            var listBox = sender as ComboBox;
-            if (listBox == null)
+            var comboBox = sender as ComboBox;
+            if (comboBox == null)
             {
                 return;
             }
 
-            listBox.Font = new Font(listBox.Font.Name, listBox.Font.Size, FontStyle.Regular);
+            comboBox.Font = new Font(comboBox.Font.Name, comboBox.Font.Size, FontStyle.Regular);
         }
 
         private void comsave()

@@ -834,8 +834,7 @@ namespace JALLEZA
 					}
 				}
 			} catch (Exception ex) {
-				string st = ex.Message;
-				MessageBox.Show(st, System.Reflection.MethodBase.GetCurrentMethod().Name);
+				MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
 			}
 		}
 
@@ -857,22 +856,22 @@ namespace JALLEZA
 			string key = Common.GetDicKey(_task.OCK.SubSelectEqNo, 7);
 			if (_task.DataEmpty[key] | _task.ComPortOpen == false) {
 				if (_task.ReadStat[_task.OCK.SubSelectEqNo]) {
-					errorNo++;
-					if (errorNo != 5) return;
+					errorCount++;
+					if (errorCount != 5) return;
 					lblErrDisp.Visible = true;
-					errorNo = 0;
+					errorCount = 0;
 					return;
 				}
 			}
 			lblErrDisp.Visible = false;
-			errorNo = 0;
+			errorCount = 0;
 		}
 
 		private void StatusShow()
 		{
-			int iNo = _task.OCK.SubSelectEqNo;
+			int nEqNo = _task.OCK.SubSelectEqNo;
 			try {
-				string key = Common.GetDicKey(iNo, 1);
+				string key = Common.GetDicKey(nEqNo, 1);
 				if (_task.DataEmpty[key] | _task.ComPortOpen == false) {
 					lblmError.Text = JALLEZA.Properties.Resources.msg058;
 					lblmError.Visible = true;
@@ -880,7 +879,7 @@ namespace JALLEZA
 					lblmError.Visible = false;
 				}
 
-				switch (_task.RDFStat[iNo]) {
+				switch (_task.RDFStat[nEqNo]) {
 					case ERDFs._THTFile:
 						lblReadStatus.Text = JALLEZA.Properties.Resources.msg036;
 						lblReadStatus.BackColor = Color.FromArgb(186, 215, 166);
@@ -894,44 +893,42 @@ namespace JALLEZA
 						lblReadStatus.BackColor = Color.SkyBlue;
 						break;
 					case ERDFs._CopyData:
-						lblReadStatus.Text = string.Format(JALLEZA.Properties.Resources.msg117, _task.SourceEqName[iNo]);
+						lblReadStatus.Text = string.Format(JALLEZA.Properties.Resources.msg117, _task.SourceEqName[nEqNo]);
 						lblReadStatus.BackColor = Color.Yellow;
 						break;
 				}
 			} catch (Exception ex) {
-				string st = ex.Message;
-				MessageBox.Show(st, System.Reflection.MethodBase.GetCurrentMethod().Name + " [formSubDisp_Set]");
+				MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name + " [formSubDisp_Set]");
 			}
 		}
 
 
 		private void BlockShow()
 		{
-			int iNo = _task.OCK.SubSelectEqNo;
-			iNo = Math.Max(1, iNo);
+			int nEqNo = _task.OCK.SubSelectEqNo;
+			nEqNo = Math.Max(1, nEqNo);
 
 			ushort nCom = 0;
 			while (nCom < 13) {
 				if (lstLables[nCom] != LableReserve) {
-					ushort count = nCom;
-					switch (count) {
+					switch (nCom) {
 						case 2:
 						case 6:
-							lstLables[nCom].Text = _task.MakeText(iNo, nCom);
+							lstLables[nCom].Text = _task.MakeText(nEqNo, nCom);
 							break;
 						default:
-							lstLables[nCom].Text = _task.MakeText(iNo, nCom);
+							lstLables[nCom].Text = _task.MakeText(nEqNo, nCom);
 							break;
 					}
 				}
 				if (lstComboBoxs[nCom] != ComboBoxReserve) {
 					if (nCom == 5)
 					{
-						lstComboBoxs[nCom].SelectedIndex = _task.DataRD[Common.GetDicKey(iNo, nCom)] - 1;
+						lstComboBoxs[nCom].SelectedIndex = _task.DataRD[Common.GetDicKey(nEqNo, nCom)] - 1;
 					}
 					else
 					{
-						lstComboBoxs[nCom].SelectedIndex = _task.DataRD[Common.GetDicKey(iNo, nCom)];
+						lstComboBoxs[nCom].SelectedIndex = _task.DataRD[Common.GetDicKey(nEqNo, nCom)];
 					}
 				}
 				nCom += 1;
@@ -940,23 +937,21 @@ namespace JALLEZA
 
 		private void MoziShow()
 		{
-			bool bFlg = false;
-			int iNo = _task.OCK.SubSelectEqNo;
-			Color colorEnableBack = SystemColors.ControlText;
-			Color colorDisableBack = SystemColors.Control;
+			bool bEnabled = false;
+			int nEqNo = _task.OCK.SubSelectEqNo;
 
-			if (_task.RDFStat[iNo] == ERDFs._THTFile) {
-				bFlg = true;
+			if (_task.RDFStat[nEqNo] == ERDFs._THTFile) {
+				bEnabled = true;
 			} else {
-				bFlg = false;
+				bEnabled = false;
 			}
 			ushort nCom = 0;
 			while (nCom < 13) {
 				if (lstLables[nCom] != LableReserve) {
-					lstLables[nCom].Enabled = bFlg;
+					lstLables[nCom].Enabled = bEnabled;
 				}
 				if (lstComboBoxs[nCom] != ComboBoxReserve) {
-					lstComboBoxs[nCom].Enabled = bFlg;
+					lstComboBoxs[nCom].Enabled = bEnabled;
 				}
 				nCom += 1;
 			}
@@ -991,16 +986,16 @@ namespace JALLEZA
 			lstComboBoxs[5] = cmbstop;
 			lstLables[6] = txtsendwait;
 
-			foreach (ComboBox e in lstComboBoxs.ToList()) {
-				e.SelectedIndexChanged += cmbBox_TextChanged;
-				e.KeyDown += cmbBox_KeyDownUp;
-				e.KeyUp += cmbBox_KeyDownUp;
-				e.KeyPress += cmbBox_KeyPress;
+			foreach (ComboBox cmb in lstComboBoxs.ToList()) {
+				cmb.SelectedIndexChanged += cmbBox_TextChanged;
+				cmb.KeyDown += cmbBox_KeyDownUp;
+				cmb.KeyUp += cmbBox_KeyDownUp;
+				cmb.KeyPress += cmbBox_KeyPress;
 			}
-			foreach (Label LA in lstLables.ToList()) {
-				LA.Click += Label_Click;
-				LA.MouseMove += lstLables_MouseMove;
-				LA.MouseLeave += lstLables_MouseLeave;
+			foreach (Label lbl in lstLables.ToList()) {
+				lbl.Click += Label_Click;
+				lbl.MouseMove += lstLables_MouseMove;
+				lbl.MouseLeave += lstLables_MouseLeave;
 			}
 			// ***********************************
 			lstStringName = new List<string>();
@@ -1101,28 +1096,24 @@ namespace JALLEZA
             Label targetLABEL = sender as Label;
             if (targetLABEL == null){return;}
 
-            string st, stSet;
-            st = string.Empty;
-            stSet = string.Empty;
             ushort nCom;
             string key = string.Empty;
-            int iNo = _task.OCK.SubSelectEqNo;
-            short pNo = (short)_task.SetPatternNo;
-            iNo = Math.Max(1, iNo);
-            if (_task.RDFStat[iNo] != ERDFs._THTFile) { return; }
+            int nEqNo = _task.OCK.SubSelectEqNo;
+            nEqNo = Math.Max(1, nEqNo);
+            if (_task.RDFStat[nEqNo] != ERDFs._THTFile) { return; }
 
             nCom = (ushort)lstLables.IndexOf(targetLABEL);
 
             formSettingDisp frm = new formSettingDisp(_task);
             frm.DispMode = formSettingDisp.EDispMode.VALUE;
-            frm.EqNo = iNo;
+            frm.EqNo = nEqNo;
             frm.nCom = nCom;
-            key = Common.GetDicKey(iNo, nCom);
+            key = Common.GetDicKey(nEqNo, nCom);
             frm.CurrentValue = _task.DataRD[key];
             DialogResult ret = frm.ShowDialog(this);
             frm.Dispose();
             if (ret == DialogResult.Cancel) { return; }
-            _task.Sendcomm.OneItemWrite(iNo, nCom, 0, API.Right("0000" + API.ConvShortToHex(frm.SettingValue), 4), true);
+            _task.Sendcomm.OneItemWrite(nEqNo, nCom, 0, API.Right("0000" + API.ConvShortToHex(frm.SettingValue), 4), true);
             _task.SubDispUpdateReq = true;
         }
 
@@ -1142,19 +1133,17 @@ namespace JALLEZA
             {
 
 
-                string st, stSet;
+                string st;
                 st = string.Empty;
-                stSet = string.Empty;
                 ushort nCom;
                 string key = string.Empty;
-                int iNo = _task.OCK.SubSelectEqNo;
-                short pNo = (short)_task.SetPatternNo;
-                iNo = Math.Max(1, iNo);
+                int nEqNo = _task.OCK.SubSelectEqNo;
+                nEqNo = Math.Max(1, nEqNo);
 
                 ComboBox cmbTarget = sender as ComboBox;
                 if (cmbTarget == null) return;
                 nCom = (ushort)lstComboBoxs.IndexOf(cmbTarget);
-                key = Common.GetDicKey(iNo, nCom);
+                key = Common.GetDicKey(nEqNo, nCom);
                 short sRD = _task.DataRD[key];
 
                 if (nCom == 5)
@@ -1170,15 +1159,15 @@ namespace JALLEZA
                 if (nCom == 1)
                 {
                     st = API.Right("0000" + API.ConvShortToHex((short)cmbTarget.SelectedIndex), 4);
-                    _task.Sendcomm.OneItemWrite(iNo, nCom, 0, st, true);
+                    _task.Sendcomm.OneItemWrite(nEqNo, nCom, 0, st, true);
                     _task.SubDispUpdateReq = true;
                     if (cmbTarget.SelectedIndex == 0)
                     {
-                        if (_task.DataRD[Common.GetDicKey(iNo, 2)] > 30)
+                        if (_task.DataRD[Common.GetDicKey(nEqNo, 2)] > 30)
                         {
-                            _task.DataRD[Common.GetDicKey(iNo, 2)] = 30;
+                            _task.DataRD[Common.GetDicKey(nEqNo, 2)] = 30;
                             st = API.Right("0000" + API.ConvShortToHex(30), 4);
-                            _task.Sendcomm.OneItemWrite(iNo, 2, 0, st, true);
+                            _task.Sendcomm.OneItemWrite(nEqNo, 2, 0, st, true);
                             lblKikiError.Text = "30";
                             string msg = JALLEZA.Properties.Resources.SubDisp_Set_New_instrument1;
                             msg = msg + System.Environment.NewLine + JALLEZA.Properties.Resources.SubDisp_Set_New_instrument2 + " 30";
@@ -1187,11 +1176,11 @@ namespace JALLEZA
                     }
                     else
                     {
-                        if (_task.DataRD[Common.GetDicKey(iNo, 2)] < 1)
+                        if (_task.DataRD[Common.GetDicKey(nEqNo, 2)] < 1)
                         {
-                            _task.DataRD[Common.GetDicKey(iNo, 2)] = 1;
+                            _task.DataRD[Common.GetDicKey(nEqNo, 2)] = 1;
                             st = API.Right("0000" + API.ConvShortToHex(1), 4);
-                            _task.Sendcomm.OneItemWrite(iNo, 2, 0, st, true);
+                            _task.Sendcomm.OneItemWrite(nEqNo, 2, 0, st, true);
                             lblKikiError.Text = "1";
                             string msg = JALLEZA.Properties.Resources.SubDisp_Set_New_instrument1;
                             msg = msg + System.Environment.NewLine + JALLEZA.Properties.Resources.SubDisp_Set_New_instrument2 + " 1";
@@ -1202,20 +1191,19 @@ namespace JALLEZA
                 else if (nCom == 5)
                 {
                     st = API.Right("0000" + API.ConvShortToHex((short)(cmbTarget.SelectedIndex + 1)), 4);
-                    _task.Sendcomm.OneItemWrite(iNo, nCom, 0, st, true);
+                    _task.Sendcomm.OneItemWrite(nEqNo, nCom, 0, st, true);
                     _task.SubDispUpdateReq = true;
                 }
                 else
                 {
                     st = API.Right("0000" + API.ConvShortToHex((short)cmbTarget.SelectedIndex), 4);
-                    _task.Sendcomm.OneItemWrite(iNo, nCom, 0, st, true);
+                    _task.Sendcomm.OneItemWrite(nEqNo, nCom, 0, st, true);
                     _task.SubDispUpdateReq = true;
                 }
             }
             catch (Exception ex)
             {
-                string st = ex.Message;
-                MessageBox.Show(st, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -1367,13 +1355,13 @@ namespace JALLEZA
 					{
 						fontSize = 9;
 					}
-					Font newFont = new Font(_frmF0[iNo].FontName, (float)fontSize,
+					Font newFont = new Font(_frmF0[iNo].FontName, fontSize,
 						                       _frmF0[iNo].FontStyle);
 					f0.Font = newFont;
 
 					if (f0 is Label) {
 						Label CTRL = (Label)f0;
-						if ((int)CTRL.BorderStyle == 0)
+						if (CTRL.BorderStyle == BorderStyle.None)
 						{
 							if (CTRL.TextAlign == ContentAlignment.BottomRight | CTRL.TextAlign == ContentAlignment.MiddleRight | CTRL.TextAlign == ContentAlignment.TopRight)
 							{
@@ -1400,13 +1388,13 @@ namespace JALLEZA
 								{
 									fontSize = 9;
 								}
-								newFont = new Font(_frmF1[iNo].FontName, (float)fontSize, 
+								newFont = new Font(_frmF1[iNo].FontName, fontSize, 
 									                       _frmF1[iNo].FontStyle);
 								if (f1 is Panel) f1.Font = newFont;
 								if (f1 is Label)
 								{
 									Label CTRL = (Label)f1;
-									if ((int)CTRL.BorderStyle == 0)
+									if (CTRL.BorderStyle == BorderStyle.None)
 									{
 										if (CTRL.TextAlign == ContentAlignment.BottomRight | CTRL.TextAlign == ContentAlignment.MiddleRight | CTRL.TextAlign == ContentAlignment.TopRight)
 										{
@@ -1433,13 +1421,13 @@ namespace JALLEZA
 											{
 												fontSize = 9;
 											}
-											newFont = new Font(_frmF2[iNo].FontName, (float)fontSize, 
+											newFont = new Font(_frmF2[iNo].FontName, fontSize, 
 												                       _frmF2[iNo].FontStyle);
 											f2.Font = newFont;
 											if (f2 is Label)
 											{
 												Label CTRL = (Label)f2;
-												if ((int)CTRL.BorderStyle == 0)
+												if (CTRL.BorderStyle == BorderStyle.None)
 												{
 													if (CTRL.TextAlign == ContentAlignment.BottomRight | CTRL.TextAlign == ContentAlignment.MiddleRight | CTRL.TextAlign == ContentAlignment.TopRight)
 													{
@@ -1466,13 +1454,13 @@ namespace JALLEZA
 														{
 															fontSize = 9;
 														}
-														newFont = new Font(_frmF3[iNo].FontName, (float)fontSize, 
+														newFont = new Font(_frmF3[iNo].FontName, fontSize, 
 															                       _frmF3[iNo].FontStyle);
 														f3.Font = newFont;
 														if (f3 is Label)
 														{
 															Label CTRL = (Label)f3;
-															if ((int)CTRL.BorderStyle == 0)
+															if (CTRL.BorderStyle == BorderStyle.None)
 															{
 																if (CTRL.TextAlign == ContentAlignment.BottomRight | CTRL.TextAlign == ContentAlignment.MiddleRight | CTRL.TextAlign == ContentAlignment.TopRight)
 																{
@@ -1499,13 +1487,13 @@ namespace JALLEZA
 																	{
 																		fontSize = 9;
 																	}
-																	newFont = new Font(_frmF4[iNo].FontName, (float)fontSize, 
+																	newFont = new Font(_frmF4[iNo].FontName, fontSize, 
 																		                       _frmF4[iNo].FontStyle);
 																	f4.Font = newFont;
 																	if (f4 is Label)
 																	{
 																		Label CTRL = (Label)f4;
-																		if ((int)CTRL.BorderStyle == 0)
+																		if (CTRL.BorderStyle == BorderStyle.None)
 																		{
 																			if (CTRL.TextAlign == ContentAlignment.BottomRight | CTRL.TextAlign == ContentAlignment.MiddleRight | CTRL.TextAlign == ContentAlignment.TopRight)
 																			{
@@ -1532,13 +1520,13 @@ namespace JALLEZA
 																				{
 																					fontSize = 9;
 																				}
-																				newFont = new Font(_frmF5[iNo].FontName, (float)fontSize, 
+																				newFont = new Font(_frmF5[iNo].FontName, fontSize, 
 																					                       _frmF5[iNo].FontStyle);
 																				f5.Font = newFont;
 																				if (f5 is Label)
 																				{
 																					Label CTRL = (Label)f5;
-																					if ((int)CTRL.BorderStyle == 0)
+																					if (CTRL.BorderStyle == BorderStyle.None)
 																					{
 																						if (CTRL.TextAlign == ContentAlignment.BottomRight | CTRL.TextAlign == ContentAlignment.MiddleRight | CTRL.TextAlign == ContentAlignment.TopRight)
 																						{
@@ -1765,7 +1753,7 @@ namespace JALLEZA
         private List<Image> lstDisplay1LeaveImage;
         private bool _bEndFlag;
         public int DisplayFlag1;
-        private int errorNo;
+        private int errorCount;
         #region 固有宣言・メソッド
         // ******************************************************************
         // 固有宣言

@@ -493,7 +493,6 @@ namespace JALLEZA {
             // No rescaling happens until a task has been attached.
             if (_task == null) return;
             ResizeControls();
-            int selEqNo = _task.OCK.MainSelectEqNo;
         }
 
         public void InitializeProc(TaskMgr task) {
@@ -505,7 +504,6 @@ namespace JALLEZA {
         /// </summary>
         public void LoadProc() {
             SuspendLayout();
-            int selEqNo = _task.OCK.MainSelectEqNo;
 
             // The layout at load time becomes the baseline for all later resizes.
             SaveSizes();
@@ -560,8 +558,8 @@ namespace JALLEZA {
             // Scale factors are taken against the baseline from SaveSizes, not the current layout,
             // so rounding never builds up across resizes. Example: a baseline of 800x600 resized
             // to 1200x600 gives wpro 1.5 and hpro 1.0.
-            wpro = ((float)Width) / _uctWidth;
-            hpro = ((float)Height) / _uctHeight;
+            wpro = Width / _uctWidth;
+            hpro = Height / _uctHeight;
             SuspendLayout();
             foreach (Control ctrl in Controls) {
                 // A negative index leaves the control untouched. That happens for a control with
@@ -586,8 +584,7 @@ namespace JALLEZA {
                     if (fontSize < fontMin) {
                         fontSize = fontMin;
                     }
-                    System.Drawing.Font font = new System.Drawing.Font(_uctF0[index].FontName, fontSize, _uctF0[index].FontStyle);
-                    ctrl.Font = font;
+                    ctrl.Font = new System.Drawing.Font(_uctF0[index].FontName, fontSize, _uctF0[index].FontStyle);
                     if (ctrl is Label) {
                         var lbl = (Label)ctrl;
                         if (lbl.BorderStyle == BorderStyle.None) {
@@ -622,8 +619,7 @@ namespace JALLEZA {
                                 if (fontSize < fontMin) {
                                     fontSize = fontMin;
                                 }
-                                System.Drawing.Font font1 = new System.Drawing.Font(_uctF1[index].FontName, fontSize, _uctF1[index].FontStyle);
-                                ctrlF1.Font = font1;
+                                ctrlF1.Font = new System.Drawing.Font(_uctF1[index].FontName, fontSize, _uctF1[index].FontStyle);
                                 if (ctrlF1 is Label) {
                                     var lbl1 = (Label)ctrlF1;
                                     if (lbl1.BorderStyle == BorderStyle.None) {
@@ -654,8 +650,7 @@ namespace JALLEZA {
                                             if (fontSize < fontMin) {
                                                 fontSize = fontMin;
                                             }
-                                            System.Drawing.Font font2 = new System.Drawing.Font(_uctF2[index].FontName, fontSize, _uctF2[index].FontStyle);
-                                            ctrlF2.Font = font2;
+                                            ctrlF2.Font = new System.Drawing.Font(_uctF2[index].FontName, fontSize, _uctF2[index].FontStyle);
                                             if (ctrlF2 is Label) {
                                                 var lbl2 = (Label)ctrlF2;
                                                 if (lbl2.BorderStyle == BorderStyle.None) {
@@ -694,7 +689,7 @@ namespace JALLEZA {
 
         public void RefreshScreen() {
             int selEqNo = _task.OCK.MainSelectEqNo;
-            string dicKey = Common.GetDicKey(selEqNo, (ushort)7);
+            string dicKey = Common.GetDicKey(selEqNo, 7);
             // Register 7 doubles as the indicator that the device has valid data. An empty entry
             // or a closed port switches to the error display.
             if (_task.DataEmpty[dicKey] || !_task.ComPortOpen) {
@@ -712,7 +707,6 @@ namespace JALLEZA {
                         List<ComRWInf> ls = _task.GetItemList(EListType._AllRD, 0);
                         for (int i = 0; i < ls.Count; i++) {
                             ushort head = ls[i].nCom;
-                            int hundreds = ls[i].hundredsDigit;
                             int wcnt = ls[i].DataNo;
                             if (wcnt == 0) {
                                 for (ushort j = 0; j <= wcnt; j++) {
@@ -747,8 +741,6 @@ namespace JALLEZA {
         }
 
         private void MoziShow() {
-            int selEqNo = (int)_task.OCK.MainSelectEqNo;
-
             prgMV1.Minimum = 0;
             // Both bars use 0..1000, and StatusShow clamps raw readings to that range.
             prgMV1.Maximum = 1000;
@@ -759,7 +751,7 @@ namespace JALLEZA {
         }
 
         private void StatusShow() {
-            int selEqNo = (int)_task.OCK.MainSelectEqNo;
+            int selEqNo = _task.OCK.MainSelectEqNo;
             try {
                 // debugNo records how far the method got, so the error box can show the stage that
                 // threw.
@@ -788,14 +780,14 @@ namespace JALLEZA {
                 debugNo = 3;
                 debugNo = 4;
                 //デューティ
-                string dicKeyDuty = Common.GetDicKey((int)selEqNo, (ushort)12);
+                string dicKeyDuty = Common.GetDicKey(selEqNo, 12);
                 // The raw value is read before the DataEmpty check. It is ignored when the entry
                 // is empty.
                 short v = _task.DataRD[dicKeyDuty];
 
                 prgMV1.Minimum = 0;
                 prgMV1.Maximum = 1000;
-                lblMV1V.Text = _task.MakeText((int)selEqNo, 12);
+                lblMV1V.Text = _task.MakeText(selEqNo, 12);
 
                 // ProgressBar.Value throws outside Minimum..Maximum, so the reading is clamped.
                 // Example: 1250 gives 1000, -5 gives 0, and an empty reading gives 0.
@@ -807,12 +799,12 @@ namespace JALLEZA {
                     prgMV1.Value = Math.Max(prgMV1.Minimum, v);
                 }
 
-                dicKeyDuty = Common.GetDicKey((int)selEqNo, (ushort)9);
+                dicKeyDuty = Common.GetDicKey(selEqNo, 9);
                 v = _task.DataRD[dicKeyDuty];
 
                 prgMV2.Minimum = 0;
                 prgMV2.Maximum = 1000;
-                lblMV2V.Text = _task.MakeText((int)selEqNo, 9);
+                lblMV2V.Text = _task.MakeText(selEqNo, 9);
 
                 if (_task.DataEmpty[dicKeyDuty]) {
                     prgMV2.Value = prgMV2.Minimum;
@@ -876,9 +868,8 @@ namespace JALLEZA {
                 }
 
             } catch (Exception ex) {
-                string ermes = ex.Message;
                 // The exception is only reported. The screen stays as far as it got.
-                MessageBox.Show(ermes + debugNo,MethodInfo.GetCurrentMethod().Name+" [tabSingleChannel]");
+                MessageBox.Show(ex.Message + debugNo,MethodInfo.GetCurrentMethod().Name+" [tabSingleChannel]");
             }
         }
 
